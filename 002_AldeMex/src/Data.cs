@@ -40,6 +40,9 @@ namespace AldeMex
         //Random Debug Variables
         public static GameObject InitObject;
         public static string DebugSaveDirectory;
+        //Player: the built game's GameData folder, and the newest build version it plays
+        public static string GameDirectory;
+        public static string CompatibleBuildVersion = GDEVersion;
 
         /// <summary>
         /// Returns the value of the first global variable with this exact, case-sensitive name. An

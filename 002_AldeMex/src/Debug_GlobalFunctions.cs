@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
 using OpenTK.Audio.OpenAL;
-using Debug_MainClasses;
 using System.Windows.Forms;
 
 namespace AldeMex

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Speech.Synthesis;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Windows;
+using System.Windows.Forms;
 using OpenTK;
 using OpenTK.Audio.OpenAL;
 
