@@ -14,8 +14,9 @@ namespace AldeMex
     {
         /// <summary>
         /// Blocks the calling thread for as long as Form_DebugMode.Btn_PauseState stays true. The
-        /// flag is checked every 100 ms, so a resume can take up to that long to be seen. If this
-        /// runs on the UI thread, the form cannot process input while it waits.
+        /// flag is checked every 100 ms, so a resume can take up to that long to be seen. Each
+        /// check lets the window take its messages and reads the P key again, so releasing P
+        /// ends the pause even when this runs on the UI thread.
         /// </summary>
         public static void CheckAndPauseGame()
         {
@@ -27,6 +28,8 @@ namespace AldeMex
                 while (Form_DebugMode.Btn_PauseState)
                 {
                     Thread.Sleep(100);
+                    Application.DoEvents();
+                    Form_DebugMode.Btn_PauseState = System.Windows.Input.Keyboard.IsKeyDown(System.Windows.Input.Key.P);
                     //stop audio
                     for (int a = 0; a < Debug_Data.Channels.Length; a++)
                     {
