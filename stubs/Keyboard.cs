@@ -50,9 +50,12 @@ namespace System.Windows.Input
         {
             public bool PreFilterMessage(ref Message m)
             {
-                if (m.Msg == 0x100 || m.Msg == 0x101)
+                // The virtual key is a Windows Forms Keys value; Key has the same names for the
+                // letters, digits and Escape (Mono's KeyInterop does not map them).
+                Key key;
+                if ((m.Msg == 0x100 || m.Msg == 0x101) && Enum.TryParse(((Keys)(int)m.WParam.ToInt64()).ToString(), out key))
                 {
-                    SetKeyState(KeyInterop.KeyFromVirtualKey((int)m.WParam.ToInt64()), m.Msg == 0x100);
+                    SetKeyState(key, m.Msg == 0x100);
                 }
                 return false;
             }
