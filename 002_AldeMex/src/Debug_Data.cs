@@ -242,6 +242,10 @@ namespace AldeMex
                 {
                     Debug_GlobalFunctions.LoadObjectActions(GO, Field[12 + EventNo], EventNo);
                 }
+                GO.SavedAudio = Field[44] == "True";
+                GO.SavedPositional = Field[45] == "True";
+                GO.SavedAudioName = Field[46];
+                GO.SavedAudioVolume = Field[47];
                 GO.IsListener = Field[48] == "True";
                 Loaded.Add(GO);
                 ObjectIDs = Math.Max(ObjectIDs, GO.ID + 1);
