@@ -7,7 +7,8 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 using System.Windows.Input;
-using Debug_MainClasses;
+using AldeMex;
+using GameObject = AldeMex.Debug_MainClasses.GameObject;
 using OpenTK.Audio.OpenAL;
 
 namespace Zentario_PCP
@@ -555,6 +556,7 @@ namespace Zentario_PCP
             Debug_Data.GameObjects.Clear();
             Debug_Data.GlobalVariables.Clear();
             Debug_Data.LoadInVariables(); // Takes in .txt file of save data
+            Debug_GlobalFunctions.LoadBuiltGameObjects(Data.GameDirectory);
 
             // Attempts to read in InitObject.txt to Debug mode
             StreamReader objectreader = new StreamReader(File.OpenRead( Data.GameDirectory + "/InitObject.txt"));
@@ -783,7 +785,7 @@ namespace Zentario_PCP
                                         // CollidingGo is set before each call, so OnCollision can
                                         // run several times in one cycle, once for each target
                                         // that overlaps.
-                                        MasterGO.CollidingGo = TargetGO.Name;
+                                        MasterGO.CollidingGo = TargetGO.ID;
                                         MasterGO.OnCollision();
                                     }
                                 }
@@ -873,8 +875,8 @@ namespace Zentario_PCP
         private void Form_DebugMode_Load_1(object sender, EventArgs e)
         {
             // Set before StartGame, which reads GameDirectory to find InitObject.txt.
-            Data.GameDirectory = "/GameData/";
-            Data.DebugSaveDirectory = "/GameData/SaveData/";
+            Data.GameDirectory = Application.StartupPath + "/GameData/";
+            Data.DebugSaveDirectory = Application.StartupPath + "/GameData/SaveData/";
             GamePlaying = true;
             StartGame();
         }

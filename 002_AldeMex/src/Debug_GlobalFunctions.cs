@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Threading;
 using OpenTK.Audio.OpenAL;
 using System.Windows.Forms;
+#if PLAYER
+using Form_DebugMode = Zentario_PCP.Form_DebugMode;
+#endif
 
 namespace AldeMex
 {
@@ -291,6 +294,72 @@ namespace AldeMex
             NewInstance.AudioFinishedActions.AddRange(GOTemplate.AudioFinishedActions);
 
             return NewInstance;
+        }
+
+        /// <summary>
+        /// Builds a live object from the built object file named in InitObject.txt, for example
+        /// "Player.dat", through the template LoadBuiltGameObjects cached under "Player".
+        /// </summary>
+        public static Debug_MainClasses.GameObject LoadGameObject(string FileName, int ID)
+        {
+            return LoadGameObject(Data.GetGOTreeGO(System.IO.Path.GetFileNameWithoutExtension(FileName)), ID);
+        }
+
+        /// <summary>
+        /// Reads every object file of a built game folder into a template named after its file and
+        /// caches it in Data.GOTreeNodesCache, which is cleared first. The file is read as
+        /// Data.PopulateGameObjectFile writes it: ten attributes, the local variables ("0◙0" when
+        /// there are none), then the 32 events in the template's order. An event splits into
+        /// groups of 7 fields; a group with an empty ID is the "◙◙◙◙◙◙" of an event without
+        /// actions, and the single field left after a trailing ◙ is dropped. A field written as
+        /// "0" for an empty value stays "0".
+        /// </summary>
+        public static void LoadBuiltGameObjects(string Directory)
+        {
+            Data.GOTreeNodesCache.Clear();
+            foreach (string FilePath in System.IO.Directory.GetFiles(Directory, "*.dat"))
+            {
+                string Name = System.IO.Path.GetFileNameWithoutExtension(FilePath);
+                if (Name == "GlobalData" || Name == "BuildVersion")
+                {
+                    continue;
+                }
+                string[] Parts = System.IO.File.ReadAllText(FilePath).Split('◘');
+                GameObject GO = new GameObject();
+                GO.Text = GO.Name = GO.GOName = Name;
+                GO.X = int.Parse(Parts[0]);
+                GO.Y = int.Parse(Parts[1]);
+                GO.Z = int.Parse(Parts[2]);
+                GO.BX = int.Parse(Parts[3]);
+                GO.BY = int.Parse(Parts[4]);
+                GO.BZ = int.Parse(Parts[5]);
+                GO.Delay = float.Parse(Parts[7]);
+                GO.AudioLoop = Parts[9] == "-1";
+                string[] Variables = Parts[10].Split('◙');
+                for (int i = 0; i + 1 < Variables.Length && Parts[10] != "0◙0"; i += 2)
+                {
+                    GO.LocalVariables.Add(new string[] { Variables[i], Variables[i + 1] });
+                }
+                List<string[]>[] Events = { GO.CreationActions, GO.DestructionActions, GO.PeriodicalActions, GO.CollisionActions,
+                    GO.UpPressedActions, GO.DownPressedActions, GO.LeftPressedActions, GO.RightPressedActions,
+                    GO.Btn1PressedActions, GO.Btn2PressedActions, GO.Btn3PressedActions, GO.Btn4PressedActions, GO.Btn5PressedActions,
+                    GO.UpReleasedActions, GO.DownReleasedActions, GO.LeftReleasedActions, GO.RightReleasedActions,
+                    GO.Btn1ReleasedActions, GO.Btn2ReleasedActions, GO.Btn3ReleasedActions, GO.Btn4ReleasedActions, GO.Btn5ReleasedActions,
+                    GO.UpHeldActions, GO.DownHeldActions, GO.LeftHeldActions, GO.RightHeldActions,
+                    GO.Btn1HeldActions, GO.Btn2HeldActions, GO.Btn3HeldActions, GO.Btn4HeldActions, GO.Btn5HeldActions, GO.AudioFinishedActions };
+                for (int Event = 0; Event < Events.Length; Event++)
+                {
+                    string[] Fields = Parts[11 + Event].Split('◙');
+                    for (int i = 0; i + 7 <= Fields.Length; i += 7)
+                    {
+                        if (Fields[i] != "")
+                        {
+                            Events[Event].Add(new string[] { Fields[i], Fields[i + 1], Fields[i + 2], Fields[i + 3], Fields[i + 4], Fields[i + 5], Fields[i + 6] });
+                        }
+                    }
+                }
+                Data.GOTreeNodesCache.Add(GO);
+            }
         }
 
         /// <summary>

@@ -8,6 +8,9 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using OpenTK;
 using OpenTK.Audio.OpenAL;
+#if PLAYER
+using Form_DebugMode = Zentario_PCP.Form_DebugMode;
+#endif
 
 namespace AldeMex
 {
