@@ -1129,6 +1129,13 @@ namespace AldeMex
             System.IO.File.Copy("Resources\\GameRun\\OpenTK.dll", Directory + "\\OpenTK.dll");
             System.IO.File.Copy("Resources\\GameRun\\OpenTK.pdb", Directory + "\\OpenTK.pdb");
             System.IO.File.Copy("Resources\\GameRun\\OpenTK.xml", Directory + "\\OpenTK.xml");
+            System.IO.File.Copy("Resources\\GameRun\\OpenTK.dll.config", Directory + "\\OpenTK.dll.config");
+
+            System.IO.File.Copy("Resources\\GameRun\\System.Buffers.dll", Directory + "\\System.Buffers.dll");
+            System.IO.File.Copy("Resources\\GameRun\\System.Memory.dll", Directory + "\\System.Memory.dll");
+            System.IO.File.Copy("Resources\\GameRun\\System.Numerics.Vectors.dll", Directory + "\\System.Numerics.Vectors.dll");
+            System.IO.File.Copy("Resources\\GameRun\\System.Runtime.CompilerServices.Unsafe.dll", Directory + "\\System.Runtime.CompilerServices.Unsafe.dll");
+            System.IO.File.Copy("Resources\\GameRun\\System.ValueTuple.dll", Directory + "\\System.ValueTuple.dll");
 
             System.IO.File.Copy("Resources\\GameRun\\Renci.SshNet.dll", Directory + "\\Renci.SshNet.dll");
             System.IO.File.Copy("Resources\\GameRun\\Renci.SshNet.xml", Directory + "\\Renci.SshNet.xml");
