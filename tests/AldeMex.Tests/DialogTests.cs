@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using AldeMex;
+using Xunit;
+
+namespace AldeMex.Tests
+{
+    [Collection("Editor")]
+    public class DialogTests
+    {
+        [Fact]
+        public void NewGlobalVariableIsAddedOnlyWithAFreeName()
+        {
+            new Form_Main().NewProject(Path.Combine(TestFiles.NewFolder(), "Game.xml"));
+            Data.GlobalVarCategories.Add("Scores");
+            Data.addVariable("lives", "3", "None");
+            Form_NewGlobalVariable Dialog = new Form_NewGlobalVariable();
+            DialogResult Result = DialogResult.None;
+            bool[] OpenAfter = new bool[2];
+
+            List<string> Messages = TestFiles.Answer(() => Result = Dialog.ShowDialog(), Form =>
+            {
+                TestFiles.Click(Form, "NGV_Btn_Add_Click");
+                OpenAfter[0] = Form.Visible;
+                TestFiles.Field<TextBox>(Form, "NGV_TF_Name").Text = "lives";
+                TestFiles.Click(Form, "NGV_Btn_Add_Click");
+                OpenAfter[1] = Form.Visible;
+                TestFiles.Field<TextBox>(Form, "NGV_TF_Name").Text = "score";
+                TestFiles.Field<TextBox>(Form, "NGV_TF_Value").Text = "10";
+                TestFiles.Field<ComboBox>(Form, "NGV_DD_Category").Text = "Scores";
+                TestFiles.Click(Form, "NGV_Btn_Add_Click");
+            });
+
+            Assert.Equal(new[] { true, true }, OpenAfter);
+            Assert.Equal(2, Messages.Count);
+            Assert.Equal(DialogResult.OK, Result);
+            Assert.Equal(new[] { "score", "10", "Scores" }, (string[])Data.GlobalVariables[1]);
+            Assert.Equal(2, Data.GlobalVariables.Count);
+        }
+    }
+}
