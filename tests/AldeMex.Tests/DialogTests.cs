@@ -38,5 +38,31 @@ namespace AldeMex.Tests
             Assert.Equal(new[] { "score", "10", "Scores" }, (string[])Data.GlobalVariables[1]);
             Assert.Equal(2, Data.GlobalVariables.Count);
         }
+    
+        [Fact]
+        public void NewCategoryIsAddedOnlyWithAFreeName()
+        {
+            new Form_Main().NewProject(Path.Combine(TestFiles.NewFolder(), "Game.xml"));
+            Data.GlobalVarCategories.Add("Scores");
+            Form_NewGlobalVariableCategory Dialog = new Form_NewGlobalVariableCategory();
+            DialogResult Result = DialogResult.None;
+            bool[] OpenAfter = new bool[2];
+
+            List<string> Messages = TestFiles.Answer(() => Result = Dialog.ShowDialog(), Form =>
+            {
+                TestFiles.Click(Form, "NGVC_Btn_Add_Click");
+                OpenAfter[0] = Form.Visible;
+                TestFiles.Field<TextBox>(Form, "NGVC_TF_Name").Text = "Scores";
+                TestFiles.Click(Form, "NGVC_Btn_Add_Click");
+                OpenAfter[1] = Form.Visible;
+                TestFiles.Field<TextBox>(Form, "NGVC_TF_Name").Text = "Keys";
+                TestFiles.Click(Form, "NGVC_Btn_Add_Click");
+            });
+
+            Assert.Equal(new[] { true, true }, OpenAfter);
+            Assert.Equal(2, Messages.Count);
+            Assert.Equal(DialogResult.OK, Result);
+            Assert.Equal(new[] { "Scores", "Keys" }, Data.GlobalVarCategories);
+        }
     }
 }
