@@ -198,7 +198,8 @@ namespace AldeMex
             {
                 return;
             }
-            if (e.Label == "" || Functions.CheckTreeDuplicate(Main_Tree.Nodes, e.Label, e.Node))
+            // Excluding the node skips its children too, so they are searched on their own.
+            if (e.Label == "" || Functions.CheckTreeDuplicate(Main_Tree.Nodes, e.Label, e.Node) || Functions.CheckTreeDuplicate(e.Node.Nodes, e.Label, null))
             {
                 e.CancelEdit = true;
                 MessageBox.Show("Error: Missing or Duplicate Folder Name");
