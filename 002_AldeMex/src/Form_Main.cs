@@ -302,14 +302,15 @@ namespace AldeMex
             {
                 Pasted = Functions.CloneGamebject(Data.CopiedGO);
             }
-            MakeNamesUnique(Pasted);
+            // Added first, so the pasted nodes' new names are seen by their siblings' checks.
             SelectedFolder().Nodes.Add(Pasted);
+            MakeNamesUnique(Pasted);
             Main_Tree.SelectedNode = Pasted;
         }
 
         private void MakeNamesUnique(TreeNode Node)
         {
-            while (Functions.CheckTreeDuplicate(Main_Tree.Nodes, Node.Text, null))
+            while (Functions.CheckTreeDuplicate(Main_Tree.Nodes, Node.Text, Node))
             {
                 Node.Text += "Copy";
             }
@@ -425,6 +426,8 @@ namespace AldeMex
                 int ReSelectIndex = Main_List_Actions.SelectedIndex;
                 Functions.MoveAction(SelectedGO(), ReSelectIndex, Main_DD_Event, Main_List_Actions, "Up");
                 UpdateWindow();
+                // The list selects several rows, so the old row is cleared first.
+                Main_List_Actions.ClearSelected();
                 Main_List_Actions.SelectedIndex = ReSelectIndex - 1;
             }
         }
@@ -436,6 +439,8 @@ namespace AldeMex
                 int ReSelectIndex = Main_List_Actions.SelectedIndex;
                 Functions.MoveAction(SelectedGO(), ReSelectIndex, Main_DD_Event, Main_List_Actions, "Down");
                 UpdateWindow();
+                // The list selects several rows, so the old row is cleared first.
+                Main_List_Actions.ClearSelected();
                 Main_List_Actions.SelectedIndex = ReSelectIndex + 1;
             }
         }
