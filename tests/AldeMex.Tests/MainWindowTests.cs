@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AldeMex;
 using Xunit;
@@ -172,6 +173,178 @@ namespace AldeMex.Tests
             Assert.Equal(new TreeNode[] { Door }, Data.GOTreeNodesCache);
             Assert.Null(Data.InitObject);
             Assert.Same(Door, Assert.Single(Tree.Nodes[0].Nodes));
+        }
+    
+        [Fact]
+        public void MoveUpAndDownSwapWithTheNeighbour()
+        {
+            TreeNode Level = AddFolder(Tree.Nodes[0], "Level");
+            GameObject Hero = AddObject(Level, "Hero");
+            AddObject(Level, "Door");
+
+            Tree.SelectedNode = Hero;
+            TestFiles.Click(Main, "Main_Menu_MoveDown_Click");
+            int AfterDown = Hero.Index;
+            TestFiles.Click(Main, "Main_Menu_MoveDown_Click");
+            int AtTheEnd = Hero.Index;
+            TestFiles.Click(Main, "Main_Menu_MoveUp_Click");
+
+            Assert.Equal(new[] { 1, 1, 0 }, new[] { AfterDown, AtTheEnd, Hero.Index });
+            Assert.Same(Hero, Tree.SelectedNode);
+        }
+
+        [Fact]
+        public void PastedObjectsAndFoldersGetFreeNames()
+        {
+            TreeNode Level = AddFolder(Tree.Nodes[0], "Level");
+            GameObject Hero = AddObject(Level, "Hero");
+            Hero.X = 4;
+            Hero.CreationActions.Add(new[] { "1", "", "5", "", "", "", "False" });
+
+            Tree.SelectedNode = Hero;
+            TestFiles.Click(Main, "Main_Menu_Copy_Click");
+            TestFiles.Click(Main, "Main_Menu_Paste_Click");
+            GameObject Pasted = (GameObject)Tree.SelectedNode;
+            TestFiles.Click(Main, "Main_Menu_Paste_Click");
+            Tree.SelectedNode = Level;
+            TestFiles.Click(Main, "Main_Menu_Copy_Click");
+            Tree.SelectedNode = Tree.Nodes[0];
+            TestFiles.Click(Main, "Main_Menu_Paste_Click");
+            TreeNode PastedFolder = Tree.SelectedNode;
+
+            Assert.Equal(new[] { "Hero", "HeroCopy", "HeroCopyCopy" }, new[] { Level.Nodes[0].Text, Level.Nodes[1].Text, Level.Nodes[2].Text });
+            Assert.Equal(new[] { "HeroCopy", "HeroCopy" }, new[] { Pasted.GOName, Pasted.Name });
+            Assert.Equal(4, Pasted.X);
+            Assert.NotSame(Hero.CreationActions[0], Pasted.CreationActions[0]);
+            Assert.Equal("LevelCopy", PastedFolder.Text);
+            Assert.Equal(new[] { "HeroCopyCopyCopy", "HeroCopyCopyCopyCopy", "HeroCopyCopyCopyCopyCopy" }, new[] { PastedFolder.Nodes[0].Text, PastedFolder.Nodes[1].Text, PastedFolder.Nodes[2].Text });
+            Assert.Same(PastedFolder.Nodes[2], Data.GetGOTreeGO("HeroCopyCopyCopyCopyCopy"));
+            Assert.Equal(6, Data.GOTreeNodesCache.Count);
+        }
+
+        [Fact]
+        public void SetInitTakesTheSelectedObjectOnly()
+        {
+            TreeNode Level = AddFolder(Tree.Nodes[0], "Level");
+            GameObject Hero = AddObject(Level, "Hero");
+
+            Tree.SelectedNode = Hero;
+            TestFiles.Click(Main, "Main_Menu_SetInit_Click");
+            Tree.SelectedNode = Level;
+            TestFiles.Click(Main, "Main_Menu_SetInit_Click");
+
+            Assert.Same(Hero, Data.InitObject);
+            Assert.Equal("Init object: Hero", TestFiles.Field<Label>(Main, "Main_Label_Init").Text);
+        }
+
+        [Fact]
+        public void ActionsAreAddedEditedMovedCopiedAndDeleted()
+        {
+            GameObject Hero = AddObject(Tree.Nodes[0], "Hero");
+            Tree.SelectedNode = Hero;
+            foreach (string X in new[] { "5", "7" })
+            {
+                Actions().ClearSelected();
+                TestFiles.Answer(() => TestFiles.Click(Main, "Main_Btn_AddAction_Click"), Form =>
+                {
+                    TestFiles.Field<TextBox>(Form, "NA_TF_Par1").Text = X;
+                    TestFiles.Click(Form, "NA_Btn_Submit_Click");
+                });
+            }
+            Assert.Equal(new[] { "1", "", "5", "", "", "", "False" }, Hero.CreationActions[0]);
+            Assert.Equal("7", Hero.CreationActions[1][2]);
+            Assert.Equal(2, Actions().Items.Count);
+
+            Actions().SelectedIndex = 0;
+            TestFiles.Answer(() => TestFiles.Click(Main, "Main_Btn_EditAction_Click"), Form =>
+            {
+                TestFiles.Field<TextBox>(Form, "TF_EditAction_Par1").Text = "6";
+                TestFiles.Click(Form, "EA_Btn_Submit_Click");
+            });
+            Assert.Equal("6", Hero.CreationActions[0][2]);
+
+            TestFiles.Click(Main, "Main_Btn_MoveActionDown_Click");
+            Assert.Equal(new[] { "7", "6" }, Hero.CreationActions.ConvertAll(A => A[2]));
+            Assert.Equal(new[] { 1 }, Actions().SelectedIndices.Cast<int>());
+            TestFiles.Click(Main, "Main_Btn_MoveActionUp_Click");
+            Assert.Equal(new[] { "6", "7" }, Hero.CreationActions.ConvertAll(A => A[2]));
+            Assert.Equal(new[] { 0 }, Actions().SelectedIndices.Cast<int>());
+
+            TestFiles.Click(Main, "Main_Btn_CopyAction_Click");
+            TestFiles.Click(Main, "Main_Btn_PasteAction_Click");
+            Assert.Equal(new[] { "6", "6", "7" }, Hero.CreationActions.ConvertAll(A => A[2]));
+            Assert.NotSame(Hero.CreationActions[0], Hero.CreationActions[1]);
+
+            Actions().ClearSelected();
+            Actions().SelectedIndex = 2;
+            TestFiles.Click(Main, "Main_Btn_DeleteAction_Click");
+            Assert.Equal(new[] { "6", "6" }, Hero.CreationActions.ConvertAll(A => A[2]));
+            Assert.Equal(2, Actions().Items.Count);
+        }
+
+        [Fact]
+        public void CommentNeedsText()
+        {
+            GameObject Hero = AddObject(Tree.Nodes[0], "Hero");
+            Tree.SelectedNode = Hero;
+            bool OpenAfterEmpty = false;
+
+            List<string> Messages = TestFiles.Answer(() => TestFiles.Click(Main, "Main_Btn_AddComment_Click"), Form =>
+            {
+                TestFiles.Click(Form, "AddCom_TB_Submit_Click");
+                OpenAfterEmpty = Form.Visible;
+                TestFiles.Field<TextBox>(Form, "AddCom_TB_Comment").Text = "start here";
+                TestFiles.Click(Form, "AddCom_TB_Submit_Click");
+            });
+
+            Assert.True(OpenAfterEmpty);
+            Assert.Single(Messages);
+            Assert.Equal(new[] { "999", "start here", "", "", "", "", "False" }, Assert.Single(Hero.CreationActions));
+            Assert.Single(Actions().Items);
+        }
+
+        [Fact]
+        public void ScriptReplacesTheEventsActions()
+        {
+            GameObject Hero = AddObject(Tree.Nodes[0], "Hero");
+            Hero.CreationActions.Add(new[] { "2", "", "9", "", "", "", "False" });
+            Tree.SelectedNode = Hero;
+            string Shown = null;
+
+            TestFiles.Answer(() => TestFiles.Click(Main, "Main_Btn_GDEScript_Click"), Form =>
+            {
+                TextBox Code = TestFiles.Field<TextBox>(Form, "GDEScript_TB_Code");
+                Shown = Code.Text;
+                Code.Text = "setx 5\r\nsety 6 Door";
+                TestFiles.Click(Form, "GDEScript_btn_Submit_Click");
+            });
+
+            Assert.Equal("sety \"9\"", Shown);
+            Assert.Equal(new[] { "1", "", "5", "", "", "", "False" }, Hero.CreationActions[0]);
+            Assert.Equal(new[] { "2", "", "6", "", "", "", "Door" }, Hero.CreationActions[1]);
+            Assert.Equal(2, Actions().Items.Count);
+        }
+
+        [Fact]
+        public void VariableIsAddedThroughTheVariableEditor()
+        {
+            GameObject Hero = AddObject(Tree.Nodes[0], "Hero");
+            Tree.SelectedNode = Hero;
+            int Rows = 0;
+
+            TestFiles.Answer(() => TestFiles.Click(Main, "Main_Btn_Variables_Click"), Editor =>
+            {
+                TestFiles.Click(Editor, "VE_Btn_AddVariable_Click");
+                Rows = TestFiles.Field<ListView>(Editor, "VE_List_Variables").Items.Count;
+            }, Form =>
+            {
+                TestFiles.Field<TextBox>(Form, "NewVar_TF_VarName").Text = "lives";
+                TestFiles.Field<TextBox>(Form, "NewVar_TF_VarValue").Text = "3";
+                TestFiles.Click(Form, "NewVar_Btn_Submit_Click");
+            });
+
+            Assert.Equal(new[] { "lives", "3" }, (string[])Assert.Single(Hero.LocalVariables));
+            Assert.Equal(1, Rows);
         }
     }
 }
