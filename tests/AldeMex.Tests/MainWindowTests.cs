@@ -346,5 +346,36 @@ namespace AldeMex.Tests
             Assert.Equal(new[] { "lives", "3" }, (string[])Assert.Single(Hero.LocalVariables));
             Assert.Equal(1, Rows);
         }
+    
+        [Fact]
+        public void WorkDoneInTheWindowIsThereAfterSaveAndOpen()
+        {
+            TestFiles.Answer(() => TestFiles.Click(Main, "Main_Menu_NewFolder_Click"), Form =>
+            {
+                TestFiles.Field<TextBox>(Form, "NewFolder_TF_Name").Text = "Level";
+                TestFiles.Click(Form, "NewFolder_Btn_Submit_Click");
+            });
+            TestFiles.Answer(() => TestFiles.Click(Main, "Main_Menu_NewObject_Click"), Form =>
+            {
+                TestFiles.Field<TextBox>(Form, "NGO_TF_Name").Text = "Hero";
+                TestFiles.Click(Form, "NGO_Btn_Submit_Click");
+            });
+            TestFiles.Answer(() => TestFiles.Click(Main, "Main_Btn_GDEScript_Click"), Form =>
+            {
+                TestFiles.Field<TextBox>(Form, "GDEScript_TB_Code").Text = "setx 5";
+                TestFiles.Click(Form, "GDEScript_btn_Submit_Click");
+            });
+            TestFiles.Click(Main, "Main_Menu_SetInit_Click");
+            TestFiles.Click(Main, "Main_Menu_Save_Click");
+
+            Form_Main Reopened = new Form_Main();
+            Reopened.OpenProject(Path.Combine(Dir, "Game", "Game.xml"));
+
+            TreeNode Level = TestFiles.Tree(Reopened).Nodes[0].Nodes[0];
+            GameObject Hero = Assert.IsType<GameObject>(Assert.Single(Level.Nodes));
+            Assert.Equal(new[] { "Level", "Hero" }, new[] { Level.Text, Hero.GOName });
+            Assert.Equal(new[] { "1", "", "5", "", "", "", "False" }, Assert.Single(Hero.CreationActions));
+            Assert.Same(Hero, Data.InitObject);
+        }
     }
 }
