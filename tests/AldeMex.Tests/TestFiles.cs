@@ -73,6 +73,7 @@ namespace AldeMex.Tests
                             continue;
                         }
                         Seen.Add(Dialog);
+                        // Mono's message box is a form of this name, its text in msgbox_text.
                         if (Dialog.GetType().Name == "MessageBoxForm")
                         {
                             Messages.Add(Field<string>(Dialog, "msgbox_text"));
