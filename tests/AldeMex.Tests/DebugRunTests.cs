@@ -162,11 +162,11 @@ namespace AldeMex.Tests
         [Fact]
         public void ALoadedSoundPlaysAndItsEndRunsTheAudioFinishedActions()
         {
-            File.Copy("tone.ogg", Path.Combine(Dir, "tone.ogg"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Beep.ogg"), Path.Combine(Dir, "Beep.ogg"));
             Data.GlobalVariables.Clear();
             Data.addVariable("done", "0", "None");
             GameObject Hero = Template("Hero");
-            Hero.Btn1PressedActions.Add(Act("38", "tone", "/tone.ogg"));
+            Hero.Btn1PressedActions.Add(Act("38", "tone", "/Beep.ogg"));
             Hero.Btn1PressedActions.Add(Act("36", "tone", ""));
             Hero.AudioFinishedActions.Add(Act("21", "done", "1"));
             Start(Hero);
