@@ -80,7 +80,13 @@ namespace AldeMex
             DialogResult result = dlg.ShowDialog();
             if (result == DialogResult.OK)
             {
+                // The refresh rebuilds both category boxes, so their selections are put back, as
+                // a new category does.
+                int t = GVE_DD_CategorySelect.SelectedIndex;
+                int z = GVE_DD_SetCategory.SelectedIndex;
                 Data.UpdateGlobalVariableList(GVE_ListView_Variables, GVE_DD_CategorySelect, GVE_DD_SetCategory, GVE_DD_CategorySelect.Text, false);
+                GVE_DD_CategorySelect.SelectedIndex = t;
+                GVE_DD_SetCategory.SelectedIndex = z;
             }
         }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using AldeMex;
 using Xunit;
@@ -63,6 +64,29 @@ namespace AldeMex.Tests
             Assert.Equal(2, Messages.Count);
             Assert.Equal(DialogResult.OK, Result);
             Assert.Equal(new[] { "Scores", "Keys" }, Data.GlobalVarCategories);
+        }
+
+        [Fact]
+        public void VariableEditorKeepsItsCategoryAfterANewVariable()
+        {
+            new Form_Main().NewProject(Path.Combine(TestFiles.NewFolder(), "Game.xml"));
+            Data.GlobalVarCategories.Add("Scores");
+            Data.addVariable("score", "10", "Scores");
+            Form_GlobalVariableEditor Editor = new Form_GlobalVariableEditor();
+            Editor.Show();
+            ComboBox Filter = TestFiles.Field<ComboBox>(Editor, "GVE_DD_CategorySelect");
+            Filter.SelectedIndex = 1;
+
+            TestFiles.Answer(() => TestFiles.Click(Editor, "GVE_Btn_NewVariable_Click"), Form =>
+            {
+                TestFiles.Field<TextBox>(Form, "NGV_TF_Name").Text = "lives";
+                TestFiles.Click(Form, "NGV_Btn_Add_Click");
+            });
+
+            Assert.Equal("Scores", Filter.Text);
+            Assert.Equal("None", TestFiles.Field<ComboBox>(Editor, "GVE_DD_SetCategory").Text);
+            Assert.Equal("score", Assert.Single(TestFiles.Field<ListView>(Editor, "GVE_ListView_Variables").Items.Cast<ListViewItem>()).Text);
+            Editor.Close();
         }
     }
 }
