@@ -17,7 +17,7 @@ namespace System.Speech.Synthesis
         internal Process Process;
     }
 
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         private Prompt Current;
 
@@ -54,6 +54,15 @@ namespace System.Speech.Synthesis
             if (!prompt.Process.HasExited)
             {
                 prompt.Process.Kill();
+            }
+        }
+
+        /// <summary>Releases the handle of the last espeak-ng process.</summary>
+        public void Dispose()
+        {
+            if (Current != null)
+            {
+                Current.Process.Dispose();
             }
         }
     }

@@ -53,6 +53,7 @@ namespace AldeMex
         public static bool AudioChannel13Playing = false;
         public static bool AudioChannel14Playing = false;
         public static bool AudioChannel15Playing = false;
+        public static bool AudioChannel16Playing = false;
         public static bool HoldChannelCheck = false;
         public static bool AssigningChannel = false;
         //Listener direction and the distance settings for positioned audio

@@ -50,7 +50,8 @@ namespace AldeMex
                 //resume audio
                 for (int a = 0; a < Debug_Data.Channels.Length; a++)
                 {
-                    if (GetAudioChannelState(a))
+                    // As in the pause loop, only a channel that an object claims was paused.
+                    if (GetChannelOccupied(a) && GetAudioChannelState(a))
                     {
                         AL.SourcePlay(Debug_Data.AudioChannels[a]);
                     }
@@ -119,35 +120,35 @@ namespace AldeMex
             }
             if (ChannelID == 8)
             {
-                Debug_Data.AudioChannel8Playing = state;
+                Debug_Data.AudioChannel9Playing = state;
             }
             if (ChannelID == 9)
             {
-                Debug_Data.AudioChannel9Playing = state;
+                Debug_Data.AudioChannel10Playing = state;
             }
             if (ChannelID == 10)
             {
-                Debug_Data.AudioChannel10Playing = state;
+                Debug_Data.AudioChannel11Playing = state;
             }
             if (ChannelID == 11)
             {
-                Debug_Data.AudioChannel11Playing = state;
+                Debug_Data.AudioChannel12Playing = state;
             }
             if (ChannelID == 12)
             {
-                Debug_Data.AudioChannel12Playing = state;
+                Debug_Data.AudioChannel13Playing = state;
             }
             if (ChannelID == 13)
             {
-                Debug_Data.AudioChannel13Playing = state;
+                Debug_Data.AudioChannel14Playing = state;
             }
             if (ChannelID == 14)
             {
-                Debug_Data.AudioChannel14Playing = state;
+                Debug_Data.AudioChannel15Playing = state;
             }
             if (ChannelID == 15)
             {
-                Debug_Data.AudioChannel15Playing = state;
+                Debug_Data.AudioChannel16Playing = state;
             }
         }
 
@@ -192,35 +193,35 @@ namespace AldeMex
             }
             if (ChannelID == 8)
             {
-                return Debug_Data.AudioChannel8Playing;
+                return Debug_Data.AudioChannel9Playing;
             }
             if (ChannelID == 9)
             {
-                return Debug_Data.AudioChannel9Playing;
+                return Debug_Data.AudioChannel10Playing;
             }
             if (ChannelID == 10)
             {
-                return Debug_Data.AudioChannel10Playing;
+                return Debug_Data.AudioChannel11Playing;
             }
             if (ChannelID == 11)
             {
-                return Debug_Data.AudioChannel11Playing;
+                return Debug_Data.AudioChannel12Playing;
             }
             if (ChannelID == 12)
             {
-                return Debug_Data.AudioChannel12Playing;
+                return Debug_Data.AudioChannel13Playing;
             }
             if (ChannelID == 13)
             {
-                return Debug_Data.AudioChannel13Playing;
+                return Debug_Data.AudioChannel14Playing;
             }
             if (ChannelID == 14)
             {
-                return Debug_Data.AudioChannel14Playing;
+                return Debug_Data.AudioChannel15Playing;
             }
             if (ChannelID == 15)
             {
-                return Debug_Data.AudioChannel15Playing;
+                return Debug_Data.AudioChannel16Playing;
             }
             // An unknown channel is reported as not playing, so the pause and resume loops skip it
             // instead of throwing.

@@ -184,7 +184,8 @@ namespace AldeMex
             public List<string[]> BtnFiveHoldActions = new List<string[]>();
             public List<string[]> AudioFinishedActions = new List<string[]>();
 
-            public Random rnd = new Random();
+            // Shared by every object: instances made in quick succession can share a time seed.
+            public static Random rnd = new Random();
 
             private bool HoldUp = false;
             private bool HoldDown = false;
@@ -1094,9 +1095,10 @@ namespace AldeMex
                                 LoopActions.Clear();
                             }
 
-                            // Only a wait reached outside a skipped condition stops the run. The
-                            // wait time itself was already set when action 42 was performed above.
-                            if (GOEventActions[t][0] == "42" && ASC < 1)
+                            // Only a wait reached outside a skipped condition stops the run, so the
+                            // event's live skip count is read here. The wait time itself was
+                            // already set when action 42 was performed above.
+                            if (GOEventActions[t][0] == "42" && ReturnASC(Event) < 1)
                             {
                                 SetEventWaitIndex(Event, t);
                                 WaitIndex = ReturnWaitIndex(Event);
@@ -1393,8 +1395,10 @@ namespace AldeMex
                         {
                             if (float.Parse(Value) >= float.Parse(CheckValue)) return true;
                         }
-                        else if (Value != CheckValue)
+                        else
                         {
+                            // As text, > and < mean "not equal", so >= and <= also hold for
+                            // equal texts.
                             return true;
                         }
                     }
@@ -1417,8 +1421,10 @@ namespace AldeMex
                         {
                             if (float.Parse(Value) <= float.Parse(CheckValue)) return true;
                         }
-                        else if (Value != CheckValue)
+                        else
                         {
+                            // As text, > and < mean "not equal", so >= and <= also hold for
+                            // equal texts.
                             return true;
                         }
                     }
@@ -1597,15 +1603,15 @@ namespace AldeMex
 
             /// <summary>
             /// Keeps the audio position in step with GO's coordinates. Audio that was started
-            /// relative to the listener stays at the origin. Velocity is given the same vector as
-            /// position.
+            /// relative to the listener stays at the origin. Velocity stays 0, so no Doppler shift
+            /// is applied.
             /// </summary>
             private void UpdateSourcePosition(Debug_MainClasses.GameObject GO)
             {
                 if (GO.ChannelID != -1 && !GO.PlayingRelativeAudio)
                 {
                     AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Position, (float)GO.X, (float)GO.Y, (float)GO.Z);
-                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Velocity, (float)GO.X, (float)GO.Y, (float)GO.Z);
+                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Velocity, 0f, 0f, 0f);
                 }
 
                 if (GO.IsListener)
@@ -1794,6 +1800,7 @@ namespace AldeMex
                     }
                     catch (Exception)
                     {
+                        Debug_Data.HoldChannelCheck = false;
                         MessageBox.Show(GO.Name + " failed to play audio " + Param1);
                     }
                 }
@@ -1801,53 +1808,61 @@ namespace AldeMex
                 // play audio at the object's position
                 if (ActionType == "57")
                 {
-                    Debug_Data.HoldChannelCheck = true;
-                    for (int Channel = 0; Channel < Debug_Data.Channels.Length; Channel++)
+                    try
                     {
-                        if (!Debug_GlobalFunctions.GetChannelOccupied(Channel))
+                        Debug_Data.HoldChannelCheck = true;
+                        for (int Channel = 0; Channel < Debug_Data.Channels.Length; Channel++)
                         {
-                            Debug_Data.AssigningChannel = true;
-                            ReleaseCurrentChannel(GO);
-                            // This short pause comes between releasing the old channel and
-                            // claiming the new one. Its effect on other threads cannot be judged
-                            // from this file.
-                            Thread.Sleep(5);
-                            GO.ChannelID = Channel;
-                            Debug_Data.AssigningChannel = false;
-
-                            if (Debug_Data.GetSoundObject(Param1) != 999u)
+                            if (!Debug_GlobalFunctions.GetChannelOccupied(Channel))
                             {
-                                Debug_Data.SetAudioSource(GO.ChannelID, Param1);
-                                float Volume = ReadVolume(Param2, GO);
+                                Debug_Data.AssigningChannel = true;
+                                ReleaseCurrentChannel(GO);
+                                // This short pause comes between releasing the old channel and
+                                // claiming the new one. Its effect on other threads cannot be judged
+                                // from this file.
+                                Thread.Sleep(5);
+                                GO.ChannelID = Channel;
+                                Debug_Data.AssigningChannel = false;
 
-                                // World-positioned audio picks up the current global rolloff,
-                                // reference distance and maximum distance only when it starts.
-                                // Later changes to factor 58 or distance 59 reach only sounds
-                                // started after them.
-                                AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourceb.SourceRelative, false);
-                                AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.RolloffFactor, Debug_Data.GlobalRolloffFactor);
-                                AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.ReferenceDistance, Debug_Data.GlobalRefDistance);
-                                AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.MaxDistance, Debug_Data.GlobalRefMaxDistance);
-                                GO.PlayingRelativeAudio = false;
-                                AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.Pitch, 1f);
-                                GO.LastPitch = 1f;
-                                AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.Gain, Volume);
-                                Debug_Data.SetAudioSourcePosition(GO.ChannelID, 0);
-                                AL.GetSource(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.Gain, out GO.LastVolume);
-                                AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourceb.Looping, GO.AudioLoops == -1);
-                                AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Position, (float)GO.X, (float)GO.Y, (float)GO.Z);
-                                AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Velocity, (float)GO.X, (float)GO.Y, (float)GO.Z);
+                                if (Debug_Data.GetSoundObject(Param1) != 999u)
+                                {
+                                    Debug_Data.SetAudioSource(GO.ChannelID, Param1);
+                                    float Volume = ReadVolume(Param2, GO);
 
-                                StartChannelPlayback(GO, Param1, Volume, true);
+                                    // World-positioned audio picks up the current global rolloff,
+                                    // reference distance and maximum distance only when it starts.
+                                    // Later changes to factor 58 or distance 59 reach only sounds
+                                    // started after them.
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourceb.SourceRelative, false);
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.RolloffFactor, Debug_Data.GlobalRolloffFactor);
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.ReferenceDistance, Debug_Data.GlobalRefDistance);
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.MaxDistance, Debug_Data.GlobalRefMaxDistance);
+                                    GO.PlayingRelativeAudio = false;
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.Pitch, 1f);
+                                    GO.LastPitch = 1f;
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.Gain, Volume);
+                                    Debug_Data.SetAudioSourcePosition(GO.ChannelID, 0);
+                                    AL.GetSource(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.Gain, out GO.LastVolume);
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourceb.Looping, GO.AudioLoops == -1);
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Position, (float)GO.X, (float)GO.Y, (float)GO.Z);
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Velocity, 0f, 0f, 0f);
+
+                                    StartChannelPlayback(GO, Param1, Volume, true);
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Audio attempting to play without a loaded sound file : " + Param1);
+                                }
+                                break;
                             }
-                            else
-                            {
-                                MessageBox.Show("Audio attempting to play without a loaded sound file : " + Param1);
-                            }
-                            break;
                         }
+                        Debug_Data.HoldChannelCheck = false;
                     }
-                    Debug_Data.HoldChannelCheck = false;
+                    catch (Exception)
+                    {
+                        Debug_Data.HoldChannelCheck = false;
+                        MessageBox.Show(GO.Name + " failed to play audio " + Param1);
+                    }
                 }
 
                 if (ActionType == "1")
@@ -2849,7 +2864,15 @@ namespace AldeMex
             /// </summary>
             public void RunTTS(string TTS_Speech, int Vol, int WordRate, int StopListener)
             {
-                if (!Debug_Data.TTS_Busy[StopListener])
+                // The busy flag is read and raised under one lock, so two tasks cannot both take
+                // the channel.
+                bool WasBusy;
+                lock (Debug_Data.TTS_Busy)
+                {
+                    WasBusy = Debug_Data.TTS_Busy[StopListener];
+                    Debug_Data.TTS_Busy[StopListener] = true;
+                }
+                if (!WasBusy)
                 {
                     Debug_Data.TTS_Stop[StopListener] = true;
                     Debug_Data.TTS_Busy[StopListener] = true;
@@ -2888,12 +2911,14 @@ namespace AldeMex
                         {
                             Debug_Data.TTS_Busy[StopListener] = false;
                             Synth.SpeakAsyncCancel(SpeakPrompt);
-                            // The busy flag is cleared before the abort, because nothing after
-                            // this line runs.
+                            Synth.Dispose();
+                            // The busy flag is cleared and the synthesizer released before the
+                            // abort, because nothing after this line runs.
                             Thread.CurrentThread.Abort();
                         }
                     }
 
+                    Synth.Dispose();
                     Debug_Data.TTS_Busy[StopListener] = false;
                 }
             }
@@ -2994,9 +3019,9 @@ namespace AldeMex
                                 }
                             }
 
-                            // This runs even when a local variable has already matched. A global
-                            // variable with the same name then applies the operator a second time.
-                            for (int k = 0; k < Debug_Data.GlobalVariables.Count; k++)
+                            // Runs only when no local variable has matched, so the operator is
+                            // applied once.
+                            for (int k = 0; k < Debug_Data.GlobalVariables.Count && UseLiteral; k++)
                             {
                                 if (Debug_Data.GlobalVariables[k][0].ToString().Trim(new char[] { '[', ']', '\'' }) == Par1)
                                 {
@@ -3232,7 +3257,7 @@ namespace AldeMex
                                 }
                             }
 
-                            for (int k = 0; k < GO.LocalVariables.Count; k++)
+                            for (int k = 0; k < GO.LocalVariables.Count && UseLiteral; k++)
                             {
                                 if (GO.LocalVariables[k][0].ToString().Trim(new char[] { '[', ']', '\'' }) == Par1)
                                 {
@@ -3443,7 +3468,7 @@ namespace AldeMex
                             }
                         }
 
-                        Random Rand = new Random();
+                        Random Rand = rnd;
                         // Next(1, 100) gives 1 to 99, so "Chance <= 50" picks Min in 50 of 99
                         // cases.
                         int Chance = Rand.Next(1, 100);
@@ -3519,10 +3544,10 @@ namespace AldeMex
             public void RandGlobalVarAdj(Debug_MainClasses.GameObject GO, string ActionData, string Par1, string Par2, string Operator)
             {
                 string Min = CoordinateOrValue(Par1, GO);
-                string Max = "";
+                string Max = Par2;
 
-                // A literal Max is only kept when Min is a numeric literal. Otherwise Max stays
-                // empty, unless a variable lookup below fills it.
+                // Max starts as the literal, whatever Min is. A coordinate name gives the
+                // coordinate, and a variable lookup below replaces it.
                 if (!IsCoordinateName(Par2))
                 {
                     if (Functions.isNumeric(Par1))
@@ -3563,7 +3588,7 @@ namespace AldeMex
                             }
                         }
 
-                        Random Rand = new Random();
+                        Random Rand = rnd;
                         int Chance = Rand.Next(1, 100);
 
                         if (Operator == "=")

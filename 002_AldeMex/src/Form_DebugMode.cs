@@ -550,11 +550,15 @@ namespace AldeMex
             }
             catch (Exception Ex)
             {
-                // Only OpenAL load failures are reported. Any other exception is caught with no
-                // message, and if it comes before the timer starts, no ticks ever run.
+                // OpenAL load failures get their own message. Any other exception is shown as it
+                // is, and if it comes before the timer starts, no ticks ever run.
                 if (Ex.InnerException != null && Ex.InnerException.Message.Contains("openal32.dll"))
                 {
                     MessageBox.Show("An error has occured with the openal library. It may not be installed or may need repairing. Download openal from www.openal.org/downloads/");
+                }
+                else
+                {
+                    MessageBox.Show("An error has occured starting the game: " + Ex.Message);
                 }
             }
         }
@@ -794,8 +798,12 @@ namespace AldeMex
             try
             {
                 // Set before clearing the list so that later ticks stop instead of running on an
-                // empty game.
+                // empty game. The timer is stopped too, since the next run clears the flag.
                 KillMainThreadFlag = true;
+                if (timer1 != null)
+                {
+                    timer1.Stop();
+                }
 
                 Debug_Data.GameObjects.Clear();
 
@@ -843,7 +851,8 @@ namespace AldeMex
         /// <summary>
         /// Windows Forms timer ticks run on the UI thread. RunningLoop skips a tick while an
         /// earlier MainRun has not yet reached its end, and KillMainThreadFlag makes every tick
-        /// after the form closes do nothing.
+        /// after the form closes do nothing. RunningLoop is cleared even when MainRun throws, so
+        /// later ticks still run.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -852,7 +861,14 @@ namespace AldeMex
                 if (!RunningLoop)
                 {
                     RunningLoop = true;
-                    MainRun();
+                    try
+                    {
+                        MainRun();
+                    }
+                    finally
+                    {
+                        RunningLoop = false;
+                    }
                 }
             }
         }

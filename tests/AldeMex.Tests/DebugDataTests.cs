@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using AldeMex;
 using Xunit;
 
@@ -94,6 +95,17 @@ namespace AldeMex.Tests
             Assert.Equal("hold", Loaded.BtnFiveHoldActions[0][1]);
             Assert.Equal("10", Debug_Data.GetVarVal("score"));
             Assert.Equal(6, Debug_Data.ObjectIDs);
+        }
+
+        [Fact]
+        public void EachChannelHasAPlayingFlagOfItsOwn()
+        {
+            for (int Channel = 0; Channel < 16; Channel++)
+            {
+                Debug_GlobalFunctions.SetAudioChannelState(Channel, true);
+                Assert.Equal(new[] { Channel }, Enumerable.Range(0, 16).Where(Debug_GlobalFunctions.GetAudioChannelState));
+                Debug_GlobalFunctions.SetAudioChannelState(Channel, false);
+            }
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -41,7 +42,7 @@ namespace AldeMex.Tests
             Data.DebugSaveDirectory = Dir;
             Run = new Form_DebugMode();
             Run.Show();
-            TestFiles.Field<System.Windows.Forms.Timer>(Run, "timer1").Stop();
+            TestFiles.Field<System.Windows.Forms.Timer>(Run, "timer1")?.Stop();
         }
 
         private void Tick()
@@ -138,6 +139,60 @@ namespace AldeMex.Tests
         }
 
         [Fact]
+        public void AWaitInsideAFalseConditionIsSkipped()
+        {
+            Data.GlobalVariables.Clear();
+            Data.addVariable("armed", "no", "None");
+            GameObject Hero = Template("Hero");
+            Hero.UpPressedActions.Add(Act("43", "G", "armed", "==", "C", "yes"));
+            Hero.UpPressedActions.Add(Act("42", "", "5"));
+            Hero.UpPressedActions.Add(Act("44"));
+            Hero.UpPressedActions.Add(Act("5", "", "1"));
+            Start(Hero);
+
+            Keyboard.SetKeyState(Key.W, true);
+            Tick();
+
+            Assert.Equal(1, Debug_Data.GetGameObject("Hero").Y);
+        }
+
+        [Fact]
+        public void ARandomGlobalTakesALiteralMaximumAfterAVariableMinimum()
+        {
+            Data.GlobalVariables.Clear();
+            Data.addVariable("low", "3", "None");
+            Data.addVariable("roll", "0", "None");
+            GameObject Hero = Template("Hero");
+            Hero.UpPressedActions.Add(Act("31", "roll", "low", "3"));
+            Start(Hero);
+
+            List<string> Messages = TestFiles.Answer(() => Tap(Key.W));
+
+            Assert.Empty(Messages);
+            Assert.Equal("3", Global("roll"));
+        }
+
+        [Fact]
+        public void AStartThatFailsIsReportedAndAClosedRunStopsItsLoop()
+        {
+            Data.GlobalVariables.Clear();
+            Data.addVariable("count", "lots", "None");
+            GameObject Broken = Template("Hero");
+            Broken.CreationActions.Add(Act("52", "count", "2"));
+            Broken.CreationActions.Add(Act("5", "", "1"));
+            Broken.CreationActions.Add(Act("53"));
+
+            // The window is open while its message shows; Answer closes it.
+            Assert.Single(TestFiles.Answer(() => Start(Broken), Window => { }));
+
+            Start(Template("Hero"));
+            System.Windows.Forms.Timer Loop = TestFiles.Field<System.Windows.Forms.Timer>(Run, "timer1");
+            Loop.Start();
+            Run.Close();
+            Assert.False(Loop.Enabled);
+        }
+
+        [Fact]
         public void SaveThenLoadBringsTheGameBack()
         {
             Data.GlobalVariables.Clear();
@@ -184,6 +239,30 @@ namespace AldeMex.Tests
                 Tick();
             }
             Assert.Equal("1", Global("done"));
+        }
+
+        [Fact]
+        public void APlayWithAnUnknownVolumeIsReportedAndTheEventGoesOn()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Beep.ogg"), Path.Combine(Dir, "Beep.ogg"));
+            Data.GlobalVariables.Clear();
+            Data.addVariable("done", "0", "None");
+            GameObject Hero = Template("Hero");
+            Hero.Btn1PressedActions.Add(Act("38", "tone", "/Beep.ogg"));
+            Hero.Btn1PressedActions.Add(Act("57", "tone", "loud"));
+            Hero.Btn1PressedActions.Add(Act("21", "done", "1"));
+            Hero.Btn2PressedActions.Add(Act("36", "tone", "loud"));
+            Start(Hero);
+
+            List<string> Messages = TestFiles.Answer(() =>
+            {
+                Tap(Key.D1);
+                Tap(Key.D2);
+            });
+
+            Assert.Equal(2, Messages.Count);
+            Assert.Equal("1", Global("done"));
+            Assert.False(Debug_Data.HoldChannelCheck);
         }
 
         [Fact]
