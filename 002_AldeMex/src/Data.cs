@@ -873,9 +873,9 @@ namespace AldeMex
             {
                 //If the current node is an instance of the GameObject class, add all the properties
                 GameObject NewGO = new GameObject();
-                NewGO.Text = root.SelectSingleNode("Name").InnerText.Replace(".", " ");
-                NewGO.Name = root.SelectSingleNode("Name").InnerText.Replace(".", " ");
-                NewGO.GOName = root.SelectSingleNode("Name").InnerText.Replace(".", " ");
+                NewGO.Text = root.SelectSingleNode("Name").InnerText;
+                NewGO.Name = root.SelectSingleNode("Name").InnerText;
+                NewGO.GOName = root.SelectSingleNode("Name").InnerText;
                 NewGO.X = Int32.Parse(root.SelectSingleNode("X").InnerText);
                 NewGO.Y = Int32.Parse(root.SelectSingleNode("Y").InnerText);
                 NewGO.Z = Int32.Parse(root.SelectSingleNode("Z").InnerText);

@@ -34,7 +34,9 @@ namespace AldeMex
                     }
                     else
                     {
+                        // The form stays open, so the name can be corrected.
                         MessageBox.Show("Error: Variable name cannot be a duplicate");
+                        return;
                     }
                 }
                 else
@@ -45,7 +47,9 @@ namespace AldeMex
                     }
                     else
                     {
+                        // The form stays open, so the name can be corrected.
                         MessageBox.Show("Error: Variable name cannot be a duplicate");
+                        return;
                     }
                 }
 

@@ -1312,7 +1312,8 @@ namespace AldeMex
 						return "Incorrect amount of parameters for action " + tCommand;
 					}
 				case "setaudiodir":
-					if (Action.Length > 1 && Action.Length < 6)
+					// Length 4 or 5, three values and an optional target.
+					if (Action.Length > 3 && Action.Length < 6)
 					{
 						return "OK";
 					}
@@ -1321,7 +1322,8 @@ namespace AldeMex
 						return "Incorrect amount of parameters for action " + tCommand;
 					}
 				case "incaudiodir":
-					if (Action.Length > 1 && Action.Length < 6)
+					// Length 4 or 5, three values and an optional target.
+					if (Action.Length > 3 && Action.Length < 6)
 					{
 						return "OK";
 					}
@@ -1330,7 +1332,8 @@ namespace AldeMex
 						return "Incorrect amount of parameters for action " + tCommand;
 					}
 				case "decaudiodir":
-					if (Action.Length > 1 && Action.Length < 6)
+					// Length 4 or 5, three values and an optional target.
+					if (Action.Length > 3 && Action.Length < 6)
 					{
 						return "OK";
 					}

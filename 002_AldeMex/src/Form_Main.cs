@@ -390,6 +390,7 @@ namespace AldeMex
             {
                 UpdateWindow();
             }
+            NewGOAction.Dispose();
         }
 
         private void Main_Btn_EditAction_Click(object sender, EventArgs e)
@@ -487,6 +488,7 @@ namespace AldeMex
                 GOVE.VarHolder_GO = SelectedGO();
                 GOVE.IsNewGO = false;
                 GOVE.ShowDialog();
+                GOVE.Dispose();
             }
         }
 

@@ -1265,7 +1265,11 @@ namespace AldeMex
 
         private void NA_Btn_Browse_Click(object sender, System.EventArgs e)
         {
-            AudioFileBrowser.ShowDialog();
+            // Cancel leaves the field as it is.
+            if (AudioFileBrowser.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            {
+                return;
+            }
 
             if (AudioFileBrowser.FileName.Contains(Path.GetDirectoryName(AldeMex.Data.ProjectPath)))
             {

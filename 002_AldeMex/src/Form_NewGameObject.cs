@@ -82,6 +82,7 @@ namespace AldeMex
             Form_VariableEditor GOVE = new Form_VariableEditor();
             GOVE.IsNewGO = true;
             GOVE.ShowDialog();
+            GOVE.Dispose();
         }
 
         private void NGO_IMG_AddAction_Click(object sender, EventArgs e)
@@ -234,9 +235,9 @@ namespace AldeMex
 
             if (e.KeyCode == Keys.Space)
             {
-                // Space opens the action context menu, 10 pixels in from the list's Left and Top
-                // values.
-                NGO_List_Actions.ContextMenuStrip.Show(new Point((NGO_List_Actions.Left) + 10, (NGO_List_Actions.Top) + 10));
+                // Space opens the action context menu, 10 pixels in from the list's top left
+                // corner.
+                NGO_List_Actions.ContextMenuStrip.Show(NGO_List_Actions, new Point(10, 10));
             }
 
             // Runs after the list's own keys, so Ctrl+Up, Ctrl+Down and the other shared shortcuts
@@ -270,6 +271,7 @@ namespace AldeMex
             {
                 Functions.UpdateActionList(NGO_List_Actions, NGO_List_UsedEvents, NGO_DD_Event, Data.NewGO, true);
             }
+            NewGOAction.Dispose();
         }
 
         private void NGO_Btn_DeleteAction_Click(object sender, EventArgs e)
@@ -300,6 +302,7 @@ namespace AldeMex
                         // Only the first selected index is moved, even when several actions are
                         // selected.
                         Functions.MoveAction(Data.NewGO, NGO_List_Actions.SelectedIndex, NGO_DD_Event, NGO_List_Actions, "Up");
+                        NGO_List_Actions.SelectedIndex = -1;
                         NGO_List_Actions.SelectedIndex = ReSelectIndex - 1;
                         Functions.UpdateActionList(NGO_List_Actions, NGO_List_UsedEvents, NGO_DD_Event, Data.NewGO, true);
                     }
@@ -469,6 +472,7 @@ namespace AldeMex
                 {
                     Functions.UpdateActionList(NGO_List_Actions, NGO_List_UsedEvents, NGO_DD_Event, Data.NewGO, true);
                 }
+                NewGOAction.Dispose();
             }
 
             // Ctrl+- removes the selected action. It needs both an event and an action selected.
@@ -518,6 +522,7 @@ namespace AldeMex
                             int ReSelectIndex = NGO_List_Actions.SelectedIndex;
 
                             Functions.MoveAction(Data.NewGO, NGO_List_Actions.SelectedIndex, NGO_DD_Event, NGO_List_Actions, "Up");
+                            NGO_List_Actions.SelectedIndex = -1;
                             NGO_List_Actions.SelectedIndex = ReSelectIndex - 1;
                             Functions.UpdateActionList(NGO_List_Actions, NGO_List_UsedEvents, NGO_DD_Event, Data.NewGO, true);
                         }
@@ -550,6 +555,7 @@ namespace AldeMex
                 Form_VariableEditor GOVE = new Form_VariableEditor();
                 GOVE.IsNewGO = true;
                 GOVE.ShowDialog();
+                GOVE.Dispose();
             }
         }
 
@@ -654,6 +660,7 @@ namespace AldeMex
                 {
                     Functions.UpdateActionList(NGO_List_Actions, NGO_List_UsedEvents, NGO_DD_Event, Data.NewGO, true);
                 }
+                NewGOAction.Dispose();
             }
 
             if (e.KeyCode == Keys.OemMinus && e.Modifiers == Keys.Control)
@@ -702,6 +709,7 @@ namespace AldeMex
                             int ReSelectIndex = NGO_List_Actions.SelectedIndex;
 
                             Functions.MoveAction(Data.NewGO, NGO_List_Actions.SelectedIndex, NGO_DD_Event, NGO_List_Actions, "Up");
+                            NGO_List_Actions.SelectedIndex = -1;
                             NGO_List_Actions.SelectedIndex = ReSelectIndex - 1;
                             Functions.UpdateActionList(NGO_List_Actions, NGO_List_UsedEvents, NGO_DD_Event, Data.NewGO, true);
                         }
@@ -733,6 +741,7 @@ namespace AldeMex
                 Form_VariableEditor GOVE = new Form_VariableEditor();
                 GOVE.IsNewGO = true;
                 GOVE.ShowDialog();
+                GOVE.Dispose();
             }
         }
 

@@ -24,6 +24,7 @@ namespace AldeMex
             form.IsNewGO = IsNewGO;
             form.GO = VarHolder_GO;
             form.ShowDialog();
+            form.Dispose();
 
             // With IsNewGO set, variables are read from Data.NewGO rather than VarHolder_GO.
             if (IsNewGO)
@@ -133,6 +134,7 @@ namespace AldeMex
                 {
                     UpdateDataSource(VE_List_Variables, VarHolder_GO.LocalVariables);
                 }
+                form.Dispose();
             }
         }
 

@@ -263,10 +263,9 @@ namespace AldeMex
                         break;
                     case "11": //Load TTS
                         // Text must be non-empty and must not contain a comma, and the channel
-                        // must be an integer from 0 to 99 inclusive. A channel such as "1.5"
-                        // passes isNumeric, but int.Parse then throws instead of returning a
-                        // message.
-                        if ((Action[1] != "") && (Functions.isNumeric(Action[2])) && (int.Parse(Action[2]) >= 0) && (int.Parse(Action[2]) <= 99) && (!Action[1].Contains(",")))
+                        // must be an integer from 0 to 99 inclusive. A channel that is not a
+                        // whole number, such as "1.5" or "", is reported as not numeric.
+                        if ((Action[1] != "") && (Functions.isNumeric(Action[2])) && (int.TryParse(Action[2], out _)) && (int.Parse(Action[2]) >= 0) && (int.Parse(Action[2]) <= 99) && (!Action[1].Contains(",")))
                         {
 
                             return "PASS";
@@ -279,7 +278,7 @@ namespace AldeMex
                             }
                             else
                             {
-                                if (!Functions.isNumeric(Action[2]))
+                                if (!Functions.isNumeric(Action[2]) || !int.TryParse(Action[2], out _))
                                 {
                                     return "TTS Channel must be numeric";
                                 }
@@ -300,16 +299,15 @@ namespace AldeMex
                         }
                         break;
                     case "12": //Say TTS
-                        // The channel must be from 0 to 99 inclusive. An empty channel passes
-                        // isNumeric, and int.Parse("") then throws.
-                        if ((Functions.isNumeric(Action[2])) && (int.Parse(Action[2]) >= 0) && (int.Parse(Action[2]) <= 99))
+                        // The channel must be a whole number from 0 to 99 inclusive.
+                        if ((Functions.isNumeric(Action[2])) && (int.TryParse(Action[2], out _)) && (int.Parse(Action[2]) >= 0) && (int.Parse(Action[2]) <= 99))
                         {
 
                             return "PASS";
                         }
                         else
                         {
-                            if (!Functions.isNumeric(Action[2]))
+                            if (!Functions.isNumeric(Action[2]) || !int.TryParse(Action[2], out _))
                             {
                                 return "TTS Channel must be numeric";
                             }
@@ -1113,7 +1111,7 @@ namespace AldeMex
                         }
                         break;
                     case "47": // SetTTSVolume
-                        if ((Action[2] != "") && (Functions.isNumeric(Action[2])) && ((!Functions.isNumeric(Action[2])) || (float.Parse(Action[2]) <= 200)) && (float.Parse(Action[2]) >= 0))
+                        if ((Action[2] != "") && (Functions.isNumeric(Action[2])) && (float.TryParse(Action[2], out _)) && ((!Functions.isNumeric(Action[2])) || (float.Parse(Action[2]) <= 200)) && (float.Parse(Action[2]) >= 0))
                         {
                             return "PASS";
                         }
@@ -1125,7 +1123,7 @@ namespace AldeMex
                             }
                             else
                             {
-                                if (!Functions.isNumeric(Action[2]))
+                                if (!Functions.isNumeric(Action[2]) || !float.TryParse(Action[2], out _))
                                 {
                                     return "volume must be numeric";
                                 }
@@ -1382,16 +1380,16 @@ namespace AldeMex
                         }
                         break;
                     case "60": // StopTTS
-                        // The range is the same 0 to 99 as Load and Say TTS, with the same
-                        // int.Parse behaviour for fractional or empty input.
-                        if ((Functions.isNumeric(Action[2])) && (int.Parse(Action[2]) >= 0) && (int.Parse(Action[2]) <= 99))
+                        // The range is the same 0 to 99 as Load and Say TTS, and the channel must
+                        // be a whole number too.
+                        if ((Functions.isNumeric(Action[2])) && (int.TryParse(Action[2], out _)) && (int.Parse(Action[2]) >= 0) && (int.Parse(Action[2]) <= 99))
                         {
 
                             return "PASS";
                         }
                         else
                         {
-                            if (!Functions.isNumeric(Action[2]))
+                            if (!Functions.isNumeric(Action[2]) || !int.TryParse(Action[2], out _))
                             {
                                 return "TTS Channel must be numeric";
                             }
@@ -1686,6 +1684,11 @@ namespace AldeMex
                 {
                     Data.UpdateUsedEventList(GO, UsedEventList);
                 }
+            }
+            else
+            {
+                // With no object there are no actions to list.
+                return;
             }
 
             switch (DropDown.SelectedIndex)
@@ -2857,13 +2860,7 @@ namespace AldeMex
 
                         ToReturn += Action[5];
 
-                        // The collision note for "True" is added here and again by the common
-                        // suffix below, so it appears twice in the text.
-                        if (Action[6].Equals("True"))
-                        {
-                            ToReturn += " on collision object";
-                        }
-
+                        // The collision note for "True" is added by the common suffix below.
                         ToReturn += " Then ";
                     }
 
@@ -3065,44 +3062,16 @@ namespace AldeMex
                 case "52":
                     ToReturn = "Loop for ";
                     // Mode "0" is every object, "1" a local variable and "2" a global variable.
-                    // Each of the three tests below adds the target suffix when it does not match,
-                    // so a non-self target can appear more than once.
+                    // The target suffix is added once, after the mode, and not for a global
+                    // variable.
                     if (Action[2] == "0")
                     {
                         ToReturn += "every Game Object";
-                    }
-                    else
-                    {
-                        if (!Action[6].Equals("False"))
-                        {
-                            if (Action[6].Equals("LoopGO"))
-                            {
-                                ToReturn += " on Loop Object";
-                            }
-                            else
-                            {
-                                ToReturn += " on " + Action[6];
-                            }
-                        }
                     }
 
                     if (Action[2] == "1")
                     {
                         ToReturn += "Local Variable " + Action[1] + " Value";
-                    }
-                    else
-                    {
-                        if (!Action[6].Equals("False"))
-                        {
-                            if (Action[6].Equals("LoopGO"))
-                            {
-                                ToReturn += " on Loop Object";
-                            }
-                            else
-                            {
-                                ToReturn += " on " + Action[6];
-                            }
-                        }
                     }
 
                     if (Action[2] == "2")
@@ -3419,112 +3388,115 @@ namespace AldeMex
         }
 
         /// <summary>
-        /// Removes SelectedItems.Count actions starting at the first selected index. This treats
-        /// the selection as one contiguous block, and nothing is selected when SelectedItems[0]
-        /// throws.
+        /// Removes every selected action. The selected indexes come in ascending order and are
+        /// removed from the last one up, so the indexes still to go stay right. With nothing
+        /// selected, nothing is removed.
         /// </summary>
         public static void RemoveAction(GameObject GO, ComboBox DropDown, ListBox List)
         {
             ListBox.SelectedIndexCollection SelectedItems = List.SelectedIndices;
 
-            switch (DropDown.SelectedIndex)
+            for (int i = SelectedItems.Count - 1; i >= 0; i--)
             {
-                case 0: //creation events
-                    GO.CreationActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 1: //destruction events
-                    GO.DestructionActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 2://periodical events
-                    GO.PeriodicalActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 3: // collision events
-                    GO.CollisionActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 4: //up press event
-                    GO.UpPressedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 5: //down press event
-                    GO.DownPressedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 6: // left press event
-                    GO.LeftPressedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 7: // right press event
-                    GO.RightPressedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 8: //btn1 press event
-                    GO.Btn1PressedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 9: //btn2 press event
-                    GO.Btn2PressedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 10: //btn3 press event
-                    GO.Btn3PressedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 11: //btn4 press event
-                    GO.Btn4PressedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 12: //btn5 press event
-                    GO.Btn5PressedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 13: //up released event
-                    GO.UpReleasedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 14: //down released event
-                    GO.DownReleasedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 15: //left released event
-                    GO.LeftReleasedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 16: //right released event
-                    GO.RightReleasedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 17: //btn1 released event
-                    GO.Btn1ReleasedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 18: //btn2 released event
-                    GO.Btn2ReleasedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 19: //btn3 released event
-                    GO.Btn3ReleasedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 20: //btn4 released event
-                    GO.Btn4ReleasedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 21: //btn5 released event
-                    GO.Btn5ReleasedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 22: //up held event
-                    GO.UpHeldActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 23: //down held event
-                    GO.DownHeldActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 24: //left held event
-                    GO.LeftHeldActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 25: //right held event
-                    GO.RightHeldActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 26: //btn1 held event
-                    GO.Btn1HeldActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 27: //btn2 held event
-                    GO.Btn2HeldActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 28: //btn3 held event
-                    GO.Btn3HeldActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 29: //btn4 held event
-                    GO.Btn4HeldActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 30: //btn5 held event
-                    GO.Btn5HeldActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
-                case 31: //audio finished event
-                    GO.AudioFinishedActions.RemoveRange(SelectedItems[0], SelectedItems.Count);
-                    break;
+                switch (DropDown.SelectedIndex)
+                {
+                    case 0: //creation events
+                        GO.CreationActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 1: //destruction events
+                        GO.DestructionActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 2://periodical events
+                        GO.PeriodicalActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 3: // collision events
+                        GO.CollisionActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 4: //up press event
+                        GO.UpPressedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 5: //down press event
+                        GO.DownPressedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 6: // left press event
+                        GO.LeftPressedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 7: // right press event
+                        GO.RightPressedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 8: //btn1 press event
+                        GO.Btn1PressedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 9: //btn2 press event
+                        GO.Btn2PressedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 10: //btn3 press event
+                        GO.Btn3PressedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 11: //btn4 press event
+                        GO.Btn4PressedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 12: //btn5 press event
+                        GO.Btn5PressedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 13: //up released event
+                        GO.UpReleasedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 14: //down released event
+                        GO.DownReleasedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 15: //left released event
+                        GO.LeftReleasedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 16: //right released event
+                        GO.RightReleasedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 17: //btn1 released event
+                        GO.Btn1ReleasedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 18: //btn2 released event
+                        GO.Btn2ReleasedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 19: //btn3 released event
+                        GO.Btn3ReleasedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 20: //btn4 released event
+                        GO.Btn4ReleasedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 21: //btn5 released event
+                        GO.Btn5ReleasedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 22: //up held event
+                        GO.UpHeldActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 23: //down held event
+                        GO.DownHeldActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 24: //left held event
+                        GO.LeftHeldActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 25: //right held event
+                        GO.RightHeldActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 26: //btn1 held event
+                        GO.Btn1HeldActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 27: //btn2 held event
+                        GO.Btn2HeldActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 28: //btn3 held event
+                        GO.Btn3HeldActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 29: //btn4 held event
+                        GO.Btn4HeldActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 30: //btn5 held event
+                        GO.Btn5HeldActions.RemoveAt(SelectedItems[i]);
+                        break;
+                    case 31: //audio finished event
+                        GO.AudioFinishedActions.RemoveAt(SelectedItems[i]);
+                        break;
+                }
             }
         }
 

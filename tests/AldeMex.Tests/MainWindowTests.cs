@@ -283,6 +283,36 @@ namespace AldeMex.Tests
         }
 
         [Fact]
+        public void DeleteTakesOnlyTheSelectedActions()
+        {
+            GameObject Hero = AddObject(Tree.Nodes[0], "Hero");
+            foreach (string X in new[] { "5", "6", "7" })
+            {
+                Hero.CreationActions.Add(new[] { "1", "", X, "", "", "", "False" });
+            }
+            Tree.SelectedNode = Hero;
+            TestFiles.Click(Main, "Main_DD_Event_SelectedIndexChanged");
+
+            Actions().ClearSelected();
+            Actions().SetSelected(0, true);
+            Actions().SetSelected(2, true);
+            TestFiles.Click(Main, "Main_Btn_DeleteAction_Click");
+
+            Assert.Equal(new[] { "6" }, Hero.CreationActions.ConvertAll(A => A[2]));
+            Assert.Single(Actions().Items);
+        }
+
+        [Fact]
+        public void ActionListOfNoObjectIsLeftEmpty()
+        {
+            Actions().Items.Add("old");
+
+            Functions.UpdateActionList(Actions(), TestFiles.Field<ListBox>(Main, "Main_List_UsedEvents"), TestFiles.Field<ComboBox>(Main, "Main_DD_Event"), null, true);
+
+            Assert.Empty(Actions().Items);
+        }
+
+        [Fact]
         public void CommentNeedsText()
         {
             GameObject Hero = AddObject(Tree.Nodes[0], "Hero");
@@ -323,6 +353,23 @@ namespace AldeMex.Tests
             Assert.Equal(new[] { "1", "", "5", "", "", "", "False" }, Hero.CreationActions[0]);
             Assert.Equal(new[] { "2", "", "6", "", "", "", "Door" }, Hero.CreationActions[1]);
             Assert.Equal(2, Actions().Items.Count);
+        }
+
+        [Fact]
+        public void ScriptReportsLinesWithTooFewOrBadValues()
+        {
+            GameObject Hero = AddObject(Tree.Nodes[0], "Hero");
+            Tree.SelectedNode = Hero;
+
+            List<string> Messages = TestFiles.Answer(() => TestFiles.Click(Main, "Main_Btn_GDEScript_Click"), Form =>
+            {
+                TestFiles.Field<TextBox>(Form, "GDEScript_TB_Code").Text = string.Join("\r\n",
+                    "setaudiodir 1", "incaudiodir 1 2", "decaudiodir 1", "ltts hello 1.5", "ptts \"\"", "stts \"\"", "setaudiodir 1 2 3");
+                TestFiles.Click(Form, "GDEScript_btn_Submit_Click");
+            });
+
+            Assert.Equal(6, Messages.Count);
+            Assert.Equal(new[] { "63", "1", "2", "3" }, Assert.Single(Hero.CreationActions).Take(4));
         }
 
         [Fact]
