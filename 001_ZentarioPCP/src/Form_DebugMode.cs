@@ -561,6 +561,7 @@ namespace Zentario_PCP
             // Attempts to read in InitObject.txt to Debug mode
             StreamReader objectreader = new StreamReader(File.OpenRead( Data.GameDirectory + "/InitObject.txt"));
             string GameObjectText = objectreader.ReadToEnd();
+            objectreader.Dispose();
             // The object takes the current ObjectIDs value, which is reset to 0 above, and the
             // counter is then advanced for the next object.
             GameObject GO = Debug_GlobalFunctions.LoadGameObject(GameObjectText, Debug_Data.ObjectIDs);
@@ -821,12 +822,17 @@ namespace Zentario_PCP
         }
 
         /// <summary>
-        /// The flag is set first so that no further tick starts MainRun while the game is cleared.
-        /// AudioChannels must hold at least 16 sources, indexes 0 to 15.
+        /// The flag is set first so that no further tick starts MainRun while the game is cleared,
+        /// and the timer is stopped, since the next start clears the flag. AudioChannels must hold
+        /// at least 16 sources, indexes 0 to 15.
         /// </summary>
         private void Form_DebugMode_FormClosed(object sender, FormClosedEventArgs e)
         {
             KillMainThreadFlag = true;
+            if (timer1 != null)
+            {
+                timer1.Stop();
+            }
             Debug_Data.GameObjects.Clear();
             AL.SourceStop(Debug_Data.AudioChannels[0]);
             AL.SourceStop(Debug_Data.AudioChannels[1]);
@@ -882,7 +888,7 @@ namespace Zentario_PCP
         }
         /// <summary>
         /// Any exception from MainRun adds the trace to the log, writes the whole log to a file and
-        /// shows a modal message.
+        /// shows a modal message. RunningLoop is then cleared, so later ticks still run.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -902,6 +908,8 @@ namespace Zentario_PCP
                     // Overwrites the log file on every fault, so only the latest dump is kept.
                     System.IO.File.WriteAllLines(Data.GameDirectory + "/Debug_Log.txt", Debug_Data.Debug_Log);
                     MessageBox.Show("Game Fault: Debug Log File written in " + Data.GameDirectory);
+                    // Cleared after the message, so the game goes on with the next tick.
+                    RunningLoop = false;
                 }
             }
         }
