@@ -851,8 +851,8 @@ namespace AldeMex
         /// <summary>
         /// Windows Forms timer ticks run on the UI thread. RunningLoop skips a tick while an
         /// earlier MainRun has not yet reached its end, and KillMainThreadFlag makes every tick
-        /// after the form closes do nothing. RunningLoop is cleared even when MainRun throws, so
-        /// later ticks still run.
+        /// after the form closes do nothing. An exception from MainRun is shown, and RunningLoop
+        /// is cleared after the message, so later ticks still run.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -865,8 +865,9 @@ namespace AldeMex
                     {
                         MainRun();
                     }
-                    finally
+                    catch (Exception Ex)
                     {
+                        MessageBox.Show("Game Fault: " + Ex.Message);
                         RunningLoop = false;
                     }
                 }
