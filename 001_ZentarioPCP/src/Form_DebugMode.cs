@@ -475,35 +475,31 @@ namespace Zentario_PCP
         /// </summary>
         private bool BuildVersionCheck(string BuildVersion)
         {
-            string[] StrMajor = BuildVersion.Split('.');
-            string[] StrMinor = BuildVersion.Split('.');
-            string[] StrHF = BuildVersion.Split('.');
-            int Major = int.Parse(StrMajor[0]);
-            int Minor = int.Parse(StrMinor[1]);
-            int HF = int.Parse(StrHF[2]);
-            string[] BVMajor = Data.CompatibleBuildVersion.Split('.');
-            string[] BVMinor = Data.CompatibleBuildVersion.Split('.');
-            string[] BVHF = Data.CompatibleBuildVersion.Split('.');
-            int BVm = int.Parse(BVMajor[0]);
-            int BVn = int.Parse(BVMinor[1]);
-            int BVh = int.Parse(BVHF[2]);
-            if (Major < BVm)
+            string[] Parts = BuildVersion.Split('.');
+            int Major = int.Parse(Parts[0]);
+            int Minor = int.Parse(Parts[1]);
+            int HF = int.Parse(Parts[2]);
+            string[] CompatibleParts = Data.CompatibleBuildVersion.Split('.');
+            int CompatibleMajor = int.Parse(CompatibleParts[0]);
+            int CompatibleMinor = int.Parse(CompatibleParts[1]);
+            int CompatibleHF = int.Parse(CompatibleParts[2]);
+            if (Major < CompatibleMajor)
             {
                 return true;
             }
-            if (Major == BVm)
+            if (Major == CompatibleMajor)
             {
-                if (Minor < BVn)
+                if (Minor < CompatibleMinor)
                 {
                     return true;
                 }
-                if (Minor == BVn)
+                if (Minor == CompatibleMinor)
                 {
-                    if (HF < BVh)
+                    if (HF < CompatibleHF)
                     {
                         return true;
                     }
-                    if (HF == BVh)
+                    if (HF == CompatibleHF)
                     {
                         return true;
                     }
@@ -582,7 +578,7 @@ namespace Zentario_PCP
             // on it. The real tick rate is limited by the system timer, not by the 10 ms interval.
             timer1 = new System.Windows.Forms.Timer();
             timer1.Tick += new EventHandler(timer1_Tick);
-            timer1.Interval = 10; // in miliseconds
+            timer1.Interval = 10; // in milliseconds
             timer1.Start();
 
         }
@@ -738,7 +734,6 @@ namespace Zentario_PCP
             for (int i = 0; i < ShallowGameObjects.Count; i++)
             {
                 GameObject MasterGO = ShallowGameObjects[i];
-                string tID = MasterGO.Name; // Matches Object name for backup references
                 Debug_Data.Debug_Log.Add("--" + MasterGO.Name + " action cycle start--");
                 Debug_Data.Debug_Log.Add(MasterGO.Name + " " + "X " + MasterGO.X.ToString());
                 Debug_Data.Debug_Log.Add(MasterGO.Name + " " + "Y " + MasterGO.Y.ToString());
