@@ -1391,8 +1391,8 @@ namespace AldeMex
         }
 
         /// <summary>
-        /// This only fires while a text box has focus because InitializeComponent sets KeyPreview
-        /// to true. Without it the focused control would take the key and the form would never see
+        /// This fires whichever control has focus because InitializeComponent sets KeyPreview to
+        /// true. Without it the focused control would take the key and the form would never see
         /// Escape.
         /// </summary>
         private void Form_EditAction_KeyDown(object sender, KeyEventArgs e)

@@ -69,7 +69,7 @@ namespace AldeMex
             if (GVE_ListView_Variables.SelectedItems.Count > 0)
             {
                 string name = GVE_ListView_Variables.SelectedItems[0].Text;
-                Functions.RemoveVarFromlist(Data.GlobalVariables, name);
+                Functions.RemoveVarFromList(Data.GlobalVariables, name);
                 Data.UpdateGlobalVariableList(GVE_ListView_Variables, GVE_DD_CategorySelect, GVE_DD_SetCategory, GVE_DD_CategorySelect.Text, false);
             }
         }

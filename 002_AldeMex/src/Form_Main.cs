@@ -271,7 +271,7 @@ namespace AldeMex
             TreeNode Node = Main_Tree.SelectedNode;
             if (Node is GameObject)
             {
-                Data.CopiedGO = Functions.CloneGamebject((GameObject)Node);
+                Data.CopiedGO = Functions.CloneGameObject((GameObject)Node);
                 CopiedIsFolder = false;
                 SomethingCopied = true;
             }
@@ -300,7 +300,7 @@ namespace AldeMex
             }
             else
             {
-                Pasted = Functions.CloneGamebject(Data.CopiedGO);
+                Pasted = Functions.CloneGameObject(Data.CopiedGO);
             }
             // Added first, so the pasted nodes' new names are seen by their siblings' checks.
             SelectedFolder().Nodes.Add(Pasted);

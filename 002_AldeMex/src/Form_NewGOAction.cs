@@ -43,7 +43,7 @@ namespace AldeMex
         private bool QK_GlobalVars = false;
         private bool QK_GameActions = false;
         private bool QK_AudioActions = false;
-        private bool QK_Cords = false;
+        private bool QK_Coords = false;
 
         public Form_NewGOAction()
         {
@@ -1499,13 +1499,13 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.C)
             {
-                QK_Cords = true;
+                QK_Coords = true;
             }
             if (e.KeyCode == Keys.D1)
             {
-                if (QK_Cords)
+                if (QK_Coords)
                 {
-                    NA_DD_Filter.SelectedIndex = 1; //Cords
+                    NA_DD_Filter.SelectedIndex = 1; //Coords
                     NA_DD_FilteredAction.SelectedIndex = 0; //Set X
                 }
                 if (QK_GameActions)
@@ -1531,9 +1531,9 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.D2)
             {
-                if (QK_Cords)
+                if (QK_Coords)
                 {
-                    NA_DD_Filter.SelectedIndex = 1; //Cords
+                    NA_DD_Filter.SelectedIndex = 1; //Coords
                     NA_DD_FilteredAction.SelectedIndex = 1; //Set Y
                 }
                 if (QK_GameActions)
@@ -1559,9 +1559,9 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.D3)
             {
-                if (QK_Cords)
+                if (QK_Coords)
                 {
-                    NA_DD_Filter.SelectedIndex = 1; //Cords
+                    NA_DD_Filter.SelectedIndex = 1; //Coords
                     NA_DD_FilteredAction.SelectedIndex = 2; //Set Z
                 }
                 if (QK_GameActions)
@@ -1587,9 +1587,9 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.D4)
             {
-                if (QK_Cords)
+                if (QK_Coords)
                 {
-                    NA_DD_Filter.SelectedIndex = 1; //Cords
+                    NA_DD_Filter.SelectedIndex = 1; //Coords
                     NA_DD_FilteredAction.SelectedIndex = 3; //Add X
                 }
                 if (QK_GameActions)
@@ -1615,9 +1615,9 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.D5)
             {
-                if (QK_Cords)
+                if (QK_Coords)
                 {
-                    NA_DD_Filter.SelectedIndex = 1; //Cords
+                    NA_DD_Filter.SelectedIndex = 1; //Coords
                     NA_DD_FilteredAction.SelectedIndex = 4; //Add Y
                 }
                 if (QK_GameActions)
@@ -1643,9 +1643,9 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.D6)
             {
-                if (QK_Cords)
+                if (QK_Coords)
                 {
-                    NA_DD_Filter.SelectedIndex = 1; //Cords
+                    NA_DD_Filter.SelectedIndex = 1; //Coords
                     NA_DD_FilteredAction.SelectedIndex = 5; //Add Z
                 }
                 if (QK_GameActions)
@@ -1671,9 +1671,9 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.D7)
             {
-                if (QK_Cords)
+                if (QK_Coords)
                 {
-                    NA_DD_Filter.SelectedIndex = 1; //Cords
+                    NA_DD_Filter.SelectedIndex = 1; //Coords
                     NA_DD_FilteredAction.SelectedIndex = 6; //Subtract X
                 }
                 if (QK_GameActions)
@@ -1699,9 +1699,9 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.D8)
             {
-                if (QK_Cords)
+                if (QK_Coords)
                 {
-                    NA_DD_Filter.SelectedIndex = 1; //Cords
+                    NA_DD_Filter.SelectedIndex = 1; //Coords
                     NA_DD_FilteredAction.SelectedIndex = 7; //Subtract Y
                 }
                 if (QK_GameActions)
@@ -1727,9 +1727,9 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.D9)
             {
-                if (QK_Cords)
+                if (QK_Coords)
                 {
-                    NA_DD_Filter.SelectedIndex = 1; //Cords
+                    NA_DD_Filter.SelectedIndex = 1; //Coords
                     NA_DD_FilteredAction.SelectedIndex = 8; //Subtract Z
                 }
                 if (QK_GameActions)
@@ -1815,7 +1815,7 @@ namespace AldeMex
             }
             if (e.KeyCode == Keys.C)
             {
-                QK_Cords = false;
+                QK_Coords = false;
             }
         }
 

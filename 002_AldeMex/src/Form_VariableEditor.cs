@@ -92,14 +92,14 @@ namespace AldeMex
             if (IsNewGO && VE_List_Variables.SelectedItems.Count > 0)
             {
                 // Removes by the name shown in the selected row.
-                Functions.RemoveVarFromlist(Data.NewGO.LocalVariables, VE_List_Variables.SelectedItems[0].Text);
+                Functions.RemoveVarFromList(Data.NewGO.LocalVariables, VE_List_Variables.SelectedItems[0].Text);
                 UpdateVariableList(VE_List_Variables, Data.NewGO.LocalVariables);
             }
             else
             {
                 if (VE_List_Variables.SelectedItems.Count > 0)
                 {
-                    Functions.RemoveVarFromlist(VarHolder_GO.LocalVariables, VE_List_Variables.SelectedItems[0].Text);
+                    Functions.RemoveVarFromList(VarHolder_GO.LocalVariables, VE_List_Variables.SelectedItems[0].Text);
                     UpdateVariableList(VE_List_Variables, VarHolder_GO.LocalVariables);
                 }
             }

@@ -73,7 +73,7 @@ namespace AldeMex
         public static void MoveTreeNodeUp(TreeNode node)
         {
             TreeNode parentNode = node.Parent;
-            TreeView treeNode = node.TreeView;
+            TreeView treeView = node.TreeView;
 
             if (parentNode != null)
             {
@@ -86,11 +86,11 @@ namespace AldeMex
             }
             else if (node.TreeView.Nodes.Contains(node))
             {
-                int index = treeNode.Nodes.IndexOf(node);
+                int index = treeView.Nodes.IndexOf(node);
                 if (index > 0)
                 {
-                    treeNode.Nodes.RemoveAt(index);
-                    treeNode.Nodes.Insert(index - 1, node);
+                    treeView.Nodes.RemoveAt(index);
+                    treeView.Nodes.Insert(index - 1, node);
                 }
             }
         }
@@ -101,7 +101,7 @@ namespace AldeMex
         public static void MoveTreeNodeDown(TreeNode node)
         {
             TreeNode parentNode = node.Parent;
-            TreeView treeNode = node.TreeView;
+            TreeView treeView = node.TreeView;
             if (parentNode != null)
             {
                 int index = parentNode.Nodes.IndexOf(node);
@@ -112,13 +112,13 @@ namespace AldeMex
                     parentNode.Nodes.Insert(index + 1, node);
                 }
             }
-            else if ((treeNode != null) && treeNode.Nodes.Contains(node))
+            else if ((treeView != null) && treeView.Nodes.Contains(node))
             {
-                int index = treeNode.Nodes.IndexOf(node);
-                if (index < treeNode.Nodes.Count - 1)
+                int index = treeView.Nodes.IndexOf(node);
+                if (index < treeView.Nodes.Count - 1)
                 {
-                    treeNode.Nodes.RemoveAt(index);
-                    treeNode.Nodes.Insert(index + 1, node);
+                    treeView.Nodes.RemoveAt(index);
+                    treeView.Nodes.Insert(index + 1, node);
                 }
             }
         }
@@ -1561,17 +1561,11 @@ namespace AldeMex
                 // folder.
                 if (element.GetType() == typeof(GameObject))
                 {
-                    GameObject GO = new GameObject();
-                    GO = CloneGamebject((GameObject) element);
+                    GameObject GO = CloneGameObject((GameObject) element);
 
                     ToReturn.Nodes.Add(GO);
                 }
                 else {
-                    TreeNode Folder = new TreeNode();
-
-                    Folder.Name = element.Text;
-                    Folder.Text = element.Text;
-
                     ToReturn.Nodes.Add(CopyTreeFolder(element));
                 }
             }
@@ -1583,7 +1577,7 @@ namespace AldeMex
         /// Text, Name and GOName are all taken from GOName, so the copy shows the object name even
         /// if the source node's Text differed.
         /// </summary>
-        public static GameObject CloneGamebject(GameObject GO)
+        public static GameObject CloneGameObject(GameObject GO)
         {
             GameObject newObject = new GameObject();
 
@@ -1791,8 +1785,8 @@ namespace AldeMex
                     break;
             }
 
-            // The old selection is restored only if it still exists. After a removal that shortens
-            // the list, the selection is left empty.
+            // The old selection is restored only if it still exists. When the old index is past
+            // the end of the list, the selection is left empty.
             if (index >= 0)
             {
                 if (EventList.Items.Count > 0)
@@ -3507,7 +3501,6 @@ namespace AldeMex
         /// </summary>
         public static void MoveAction(GameObject GO, int SelectedItemIndex, ComboBox DropDown, ListBox List, string Direction)
         {
-            ListBox.SelectedIndexCollection SelectedItems = List.SelectedIndices;
             int NewIndex = SelectedItemIndex;
 
             if (Direction == "Up")
@@ -3752,15 +3745,14 @@ namespace AldeMex
         /// Element 0 of each entry is the variable name. With duplicates, the last match is removed
         /// because the loop keeps overwriting Index.
         /// </summary>
-        public static void RemoveVarFromlist(ArrayList List, string ItemName)
+        public static void RemoveVarFromList(ArrayList List, string ItemName)
         {
             try
             {
                 int Index = -1;
                 for (int i = 0; i < List.Count; i++)
                 {
-                    String[] temp2 = new string[2];
-                    temp2 = (String[])List[i];
+                    String[] temp2 = (String[])List[i];
                     if (temp2[0] == ItemName)
                     {
                         Index = i;
@@ -4819,9 +4811,9 @@ namespace AldeMex
         /// Copies the stored strings into the form's fields in array order: [1] into Data, [2] into
         /// Par1, [3] into Par2, [4] into CVarType and [5] into CVar.
         /// </summary>
-        private static void SetEditActionTextFields(String Action, String Par1, String Par2, String CVarType, String CVar, Form_EditAction EditForm)
+        private static void SetEditActionTextFields(String ActionData, String Par1, String Par2, String CVarType, String CVar, Form_EditAction EditForm)
         {
-            EditForm.TF_EditAction_Data.Text = Action;
+            EditForm.TF_EditAction_Data.Text = ActionData;
             EditForm.TF_EditAction_Par1.Text = Par1;
             EditForm.TF_EditAction_Par2.Text = Par2;
             EditForm.TF_EditAction_CVarType.Text = CVarType;
@@ -5875,7 +5867,6 @@ namespace AldeMex
         public static void PasteAction(GameObject GO, int SelectedIndex, int EventID)
         {
             int index;
-            List<String[]> List = new List<String[]>();
             if (SelectedIndex != -1)
             {
                 index = SelectedIndex;
