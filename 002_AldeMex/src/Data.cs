@@ -359,7 +359,7 @@ namespace AldeMex
             //Each project will begin with a ProjectElement
             System.Xml.XmlElement ProjectElement = SaveFile.CreateElement("ProjectData");
 
-            //Within the Project element are 3 child elements. GamObjects, Variables, and Init Object
+            //Within the Project element are 6 child elements: Global_Variables, Game_Objects, Variable_Categories, InitObject, DebugSaveDir and GDEVersion
             System.Xml.XmlElement el_var = (System.Xml.XmlElement)ProjectElement.AppendChild(SaveFile.CreateElement("Global_Variables"));
             // AppendChild is called again for these elements below. Appending an existing child
             // moves it to the end, so the final order is the same as this creation order.
@@ -387,7 +387,7 @@ namespace AldeMex
             //Set the node attribute of the GO_Root to Folder
             el_go.SetAttribute("NodeType", "Folder");
 
-            //Scan Though each variable in var_list and store accordingly
+            //Scan through each variable in GlobalVariables and store accordingly
             foreach (String[] s in GlobalVariables)
             {
                 // The category is kept as an attribute because the loader reads it
@@ -400,7 +400,7 @@ namespace AldeMex
 
             foreach(String s in GlobalVarCategories)
             {
-                System.Xml.XmlElement El_GVarCategory = (System.Xml.XmlElement)el_varcat.AppendChild(SaveFile.CreateElement(s.Replace(" ", ".")));
+                el_varcat.AppendChild(SaveFile.CreateElement(s.Replace(" ", ".")));
             }
 
             //Scan through tree starting at Root (which contains GO's)
@@ -428,7 +428,7 @@ namespace AldeMex
                 //Create the project directory, and save to it
                 TempName = Directory.Substring(0, Directory.Length - 4); //name of folder without ext
                 System.IO.Directory.CreateDirectory(TempName);
-                //Edge case resolution: ensure NewProjectSave is always false after this point
+                //Ensure NewProjectSave is always false after this point
                 NewProjectSave = false; //We've committed to making a folder for the project with the name of the
                 //Project file and saving the directory
                 ProjectPath = TempName + "/" + ProjectFileName;
@@ -744,7 +744,6 @@ namespace AldeMex
             El_ActionCVar.InnerText = Action[5];
             El_Action.AppendChild(El_ActionCVar);
 
-            //The CollisionEffect to Other will now exist due to the changes in the last release
             System.Xml.XmlElement El_CollEffO = Doc.CreateElement("CollisionEffectOther");
             El_CollEffO.InnerText = Action[6];
             El_Action.AppendChild(El_CollEffO);
@@ -808,8 +807,7 @@ namespace AldeMex
             System.Xml.XmlElement GVarCatNode = (System.Xml.XmlElement)Root.SelectSingleNode("Variable_Categories");
             foreach(System.Xml.XmlElement xE in GVarCatNode.ChildNodes)
             {
-                string CategoryLabel = xE.Name.Replace(".", " ");
-                GlobalVarCategories.Add(CategoryLabel);
+                GlobalVarCategories.Add(xE.Name.Replace(".", " "));
             }
             return true;
         }
@@ -828,10 +826,10 @@ namespace AldeMex
                 {
                     if (tN.GetType() == typeof(GameObject))
                     {
-                        GameObject check = (GameObject)tN;
-                        if (check.GOName == Name)
+                        GameObject GO = (GameObject)tN;
+                        if (GO.GOName == Name)
                         {
-                            InitObject = check;
+                            InitObject = GO;
                         }
                     }
 
@@ -853,16 +851,15 @@ namespace AldeMex
         /// Rebuilds a node from XML. Folders recurse into their children. Any other NodeType is
         /// read as a game object, and all of its fields must be present and parse.
         /// </summary>
-        private static void PopulateObjectTree(System.Xml.XmlElement root, TreeNode TreeNode)
+        private static void PopulateObjectTree(System.Xml.XmlElement root, TreeNode ParentNode)
         {
             
-            //Scan through each node in the TreeView and compile it into an xml document.
             if (root.Attributes["NodeType"].Value == "Folder")
             {
                 TreeNode NewTreeNode = new TreeNode();
                 NewTreeNode.Text = root.Name.Replace(".", " ");
                 NewTreeNode.Name = root.Name.Replace(".", " ");
-                TreeNode.Nodes.Add(NewTreeNode);
+                ParentNode.Nodes.Add(NewTreeNode);
 
                 foreach (System.Xml.XmlElement xE in root.ChildNodes)
                 {
@@ -872,69 +869,69 @@ namespace AldeMex
             else
             {
                 //If the current node is an instance of the GameObject class, add all the properties
-                GameObject NewGO = new GameObject();
-                NewGO.Text = root.SelectSingleNode("Name").InnerText;
-                NewGO.Name = root.SelectSingleNode("Name").InnerText;
-                NewGO.GOName = root.SelectSingleNode("Name").InnerText;
-                NewGO.X = Int32.Parse(root.SelectSingleNode("X").InnerText);
-                NewGO.Y = Int32.Parse(root.SelectSingleNode("Y").InnerText);
-                NewGO.Z = Int32.Parse(root.SelectSingleNode("Z").InnerText);
-                NewGO.BX = Int32.Parse(root.SelectSingleNode("BX").InnerText);
-                NewGO.BY = Int32.Parse(root.SelectSingleNode("BY").InnerText);
-                NewGO.BZ = Int32.Parse(root.SelectSingleNode("BZ").InnerText);
+                GameObject LoadedGO = new GameObject();
+                LoadedGO.Text = root.SelectSingleNode("Name").InnerText;
+                LoadedGO.Name = root.SelectSingleNode("Name").InnerText;
+                LoadedGO.GOName = root.SelectSingleNode("Name").InnerText;
+                LoadedGO.X = Int32.Parse(root.SelectSingleNode("X").InnerText);
+                LoadedGO.Y = Int32.Parse(root.SelectSingleNode("Y").InnerText);
+                LoadedGO.Z = Int32.Parse(root.SelectSingleNode("Z").InnerText);
+                LoadedGO.BX = Int32.Parse(root.SelectSingleNode("BX").InnerText);
+                LoadedGO.BY = Int32.Parse(root.SelectSingleNode("BY").InnerText);
+                LoadedGO.BZ = Int32.Parse(root.SelectSingleNode("BZ").InnerText);
                 // Parsed with the invariant culture to match how SaveProjectData writes it.
-                NewGO.Delay = float.Parse(root.SelectSingleNode("Delay").InnerText, System.Globalization.CultureInfo.InvariantCulture);
+                LoadedGO.Delay = float.Parse(root.SelectSingleNode("Delay").InnerText, System.Globalization.CultureInfo.InvariantCulture);
                 // The audio directory is not stored in the project file, so it starts empty after
                 // a load.
-                NewGO.AudioDirectory = "";
+                LoadedGO.AudioDirectory = "";
                 if (root.SelectNodes("AudioLoop")[0].InnerText == "True")
                 {
-                    NewGO.AudioLoop = true;
+                    LoadedGO.AudioLoop = true;
                 }
                 else
                 {
-                    NewGO.AudioLoop = false;
+                    LoadedGO.AudioLoop = false;
                 }
                 //Continue loading elements by loading the local variable array and the event lists
-                LoadGOVariables(root, NewGO);
-                LoadGOActions(root, NewGO, "CreationActions");
-                LoadGOActions(root, NewGO, "DestructionActions");
-                LoadGOActions(root, NewGO, "PeriodicalActions");
-                LoadGOActions(root, NewGO, "CollisionActions");
-                LoadGOActions(root, NewGO, "UpPressedActions");
-                LoadGOActions(root, NewGO, "DownPressedActions");
-                LoadGOActions(root, NewGO, "LeftPressedActions");
-                LoadGOActions(root, NewGO, "RightPressedActions");
-                LoadGOActions(root, NewGO, "Btn1PressedActions");
-                LoadGOActions(root, NewGO, "Btn2PressedActions");
-                LoadGOActions(root, NewGO, "Btn3PressedActions");
-                LoadGOActions(root, NewGO, "Btn4PressedActions");
-                LoadGOActions(root, NewGO, "Btn5PressedActions");
-                LoadGOActions(root, NewGO, "UpReleasedActions");
-                LoadGOActions(root, NewGO, "DownReleasedActions");
-                LoadGOActions(root, NewGO, "LeftReleasedActions");
-                LoadGOActions(root, NewGO, "RightReleasedActions");
-                LoadGOActions(root, NewGO, "Btn1ReleasedActions");
-                LoadGOActions(root, NewGO, "Btn2ReleasedActions");
-                LoadGOActions(root, NewGO, "Btn3ReleasedActions");
-                LoadGOActions(root, NewGO, "Btn4ReleasedActions");
-                LoadGOActions(root, NewGO, "Btn5ReleasedActions");
-                LoadGOActions(root, NewGO, "UpHeldActions");
-                LoadGOActions(root, NewGO, "DownHeldActions");
-                LoadGOActions(root, NewGO, "LeftHeldActions");
-                LoadGOActions(root, NewGO, "RightHeldActions");
-                LoadGOActions(root, NewGO, "Btn1HeldActions");
-                LoadGOActions(root, NewGO, "Btn2HeldActions");
-                LoadGOActions(root, NewGO, "Btn3HeldActions");
-                LoadGOActions(root, NewGO, "Btn4HeldActions");
-                LoadGOActions(root, NewGO, "Btn5HeldActions");
-                LoadGOActions(root, NewGO, "AudioFinishedActions");
+                LoadGOVariables(root, LoadedGO);
+                LoadGOActions(root, LoadedGO, "CreationActions");
+                LoadGOActions(root, LoadedGO, "DestructionActions");
+                LoadGOActions(root, LoadedGO, "PeriodicalActions");
+                LoadGOActions(root, LoadedGO, "CollisionActions");
+                LoadGOActions(root, LoadedGO, "UpPressedActions");
+                LoadGOActions(root, LoadedGO, "DownPressedActions");
+                LoadGOActions(root, LoadedGO, "LeftPressedActions");
+                LoadGOActions(root, LoadedGO, "RightPressedActions");
+                LoadGOActions(root, LoadedGO, "Btn1PressedActions");
+                LoadGOActions(root, LoadedGO, "Btn2PressedActions");
+                LoadGOActions(root, LoadedGO, "Btn3PressedActions");
+                LoadGOActions(root, LoadedGO, "Btn4PressedActions");
+                LoadGOActions(root, LoadedGO, "Btn5PressedActions");
+                LoadGOActions(root, LoadedGO, "UpReleasedActions");
+                LoadGOActions(root, LoadedGO, "DownReleasedActions");
+                LoadGOActions(root, LoadedGO, "LeftReleasedActions");
+                LoadGOActions(root, LoadedGO, "RightReleasedActions");
+                LoadGOActions(root, LoadedGO, "Btn1ReleasedActions");
+                LoadGOActions(root, LoadedGO, "Btn2ReleasedActions");
+                LoadGOActions(root, LoadedGO, "Btn3ReleasedActions");
+                LoadGOActions(root, LoadedGO, "Btn4ReleasedActions");
+                LoadGOActions(root, LoadedGO, "Btn5ReleasedActions");
+                LoadGOActions(root, LoadedGO, "UpHeldActions");
+                LoadGOActions(root, LoadedGO, "DownHeldActions");
+                LoadGOActions(root, LoadedGO, "LeftHeldActions");
+                LoadGOActions(root, LoadedGO, "RightHeldActions");
+                LoadGOActions(root, LoadedGO, "Btn1HeldActions");
+                LoadGOActions(root, LoadedGO, "Btn2HeldActions");
+                LoadGOActions(root, LoadedGO, "Btn3HeldActions");
+                LoadGOActions(root, LoadedGO, "Btn4HeldActions");
+                LoadGOActions(root, LoadedGO, "Btn5HeldActions");
+                LoadGOActions(root, LoadedGO, "AudioFinishedActions");
 
                 //2 add the object to the parent and its childre
-                TreeNode.Nodes.Add(NewGO);
+                ParentNode.Nodes.Add(LoadedGO);
                 // Only game objects are cached, so CheckGOTreeContains and GetGOTreeGO see loaded
                 // objects but never folders.
-                GOTreeNodesCache.Add(NewGO);
+                GOTreeNodesCache.Add(LoadedGO);
             }
         }
 
@@ -962,144 +959,144 @@ namespace AldeMex
             System.Xml.XmlElement GOEvent = (System.Xml.XmlElement)GOElement.SelectSingleNode(Event);
             foreach (System.Xml.XmlElement xE in GOEvent.ChildNodes)
             {
-                //Populate the string array for the pair
-                string[] Pair = new string[7];
-                Pair[0] = Functions.ReturnActionID(xE.Name).ToString();
-                Pair[1] = xE.SelectSingleNode("Data").InnerText;
-                Pair[2] = xE.SelectSingleNode("Par1").InnerText;
-                Pair[3] = xE.SelectSingleNode("Par2").InnerText;
-                Pair[4] = xE.SelectSingleNode("CVarType").InnerText;
-                Pair[5] = xE.SelectSingleNode("CVar").InnerText;
-                Pair[6] = xE.SelectSingleNode("CollisionEffectOther").InnerText;
+                //Populate the string array for the action
+                string[] Action = new string[7];
+                Action[0] = Functions.ReturnActionID(xE.Name).ToString();
+                Action[1] = xE.SelectSingleNode("Data").InnerText;
+                Action[2] = xE.SelectSingleNode("Par1").InnerText;
+                Action[3] = xE.SelectSingleNode("Par2").InnerText;
+                Action[4] = xE.SelectSingleNode("CVarType").InnerText;
+                Action[5] = xE.SelectSingleNode("CVar").InnerText;
+                Action[6] = xE.SelectSingleNode("CollisionEffectOther").InnerText;
 
                 //Based on which event I've selected, add the action to the objects list
                 if (Event == "CreationActions")
                 {
-                    GO.CreationActions.Add(Pair);
+                    GO.CreationActions.Add(Action);
                 }
                 if (Event == "DestructionActions")
                 {
-                    GO.DestructionActions.Add(Pair);
+                    GO.DestructionActions.Add(Action);
                 }
                 if (Event == "PeriodicalActions")
                 {
-                    GO.PeriodicalActions.Add(Pair);
+                    GO.PeriodicalActions.Add(Action);
                 }
                 if (Event == "CollisionActions")
                 {
-                    GO.CollisionActions.Add(Pair);
+                    GO.CollisionActions.Add(Action);
                 }
                 if (Event == "UpPressedActions")
                 {
-                    GO.UpPressedActions.Add(Pair);
+                    GO.UpPressedActions.Add(Action);
                 }
                 if (Event == "DownPressedActions")
                 {
-                    GO.DownPressedActions.Add(Pair);
+                    GO.DownPressedActions.Add(Action);
                 }
                 if (Event == "LeftPressedActions")
                 {
-                    GO.LeftPressedActions.Add(Pair);
+                    GO.LeftPressedActions.Add(Action);
                 }
                 if (Event == "RightPressedActions")
                 {
-                    GO.RightPressedActions.Add(Pair);
+                    GO.RightPressedActions.Add(Action);
                 }
                 if (Event == "Btn1PressedActions")
                 {
-                    GO.Btn1PressedActions.Add(Pair);
+                    GO.Btn1PressedActions.Add(Action);
                 }
                 if (Event == "Btn2PressedActions")
                 {
-                    GO.Btn2PressedActions.Add(Pair);
+                    GO.Btn2PressedActions.Add(Action);
                 }
                 if (Event == "Btn3PressedActions")
                 {
-                    GO.Btn3PressedActions.Add(Pair);
+                    GO.Btn3PressedActions.Add(Action);
                 }
                 if (Event == "Btn4PressedActions")
                 {
-                    GO.Btn4PressedActions.Add(Pair);
+                    GO.Btn4PressedActions.Add(Action);
                 }
                 if (Event == "Btn5PressedActions")
                 {
-                    GO.Btn5PressedActions.Add(Pair);
+                    GO.Btn5PressedActions.Add(Action);
                 }
                 if (Event == "UpReleasedActions")
                 {
-                    GO.UpReleasedActions.Add(Pair);
+                    GO.UpReleasedActions.Add(Action);
                 }
                 if (Event == "DownReleasedActions")
                 {
-                    GO.DownReleasedActions.Add(Pair);
+                    GO.DownReleasedActions.Add(Action);
                 }
                 if (Event == "LeftReleasedActions")
                 {
-                    GO.LeftReleasedActions.Add(Pair);
+                    GO.LeftReleasedActions.Add(Action);
                 }
                 if (Event == "RightReleasedActions")
                 {
-                    GO.RightReleasedActions.Add(Pair);
+                    GO.RightReleasedActions.Add(Action);
                 }
                 if (Event == "Btn1ReleasedActions")
                 {
-                    GO.Btn1ReleasedActions.Add(Pair);
+                    GO.Btn1ReleasedActions.Add(Action);
                 }
                 if (Event == "Btn2ReleasedActions")
                 {
-                    GO.Btn2ReleasedActions.Add(Pair);
+                    GO.Btn2ReleasedActions.Add(Action);
                 }
                 if (Event == "Btn3ReleasedActions")
                 {
-                    GO.Btn3ReleasedActions.Add(Pair);
+                    GO.Btn3ReleasedActions.Add(Action);
                 }
                 if (Event == "Btn4ReleasedActions")
                 {
-                    GO.Btn4ReleasedActions.Add(Pair);
+                    GO.Btn4ReleasedActions.Add(Action);
                 }
                 if (Event == "Btn5ReleasedActions")
                 {
-                    GO.Btn5ReleasedActions.Add(Pair);
+                    GO.Btn5ReleasedActions.Add(Action);
                 }
                 if (Event == "UpHeldActions")
                 {
-                    GO.UpHeldActions.Add(Pair);
+                    GO.UpHeldActions.Add(Action);
                 }
                 if (Event == "DownHeldActions")
                 {
-                    GO.DownHeldActions.Add(Pair);
+                    GO.DownHeldActions.Add(Action);
                 }
                 if (Event == "LeftHeldActions")
                 {
-                    GO.LeftHeldActions.Add(Pair);
+                    GO.LeftHeldActions.Add(Action);
                 }
                 if (Event == "RightHeldActions")
                 {
-                    GO.RightHeldActions.Add(Pair);
+                    GO.RightHeldActions.Add(Action);
                 }
                 if (Event == "Btn1HeldActions")
                 {
-                    GO.Btn1HeldActions.Add(Pair);
+                    GO.Btn1HeldActions.Add(Action);
                 }
                 if (Event == "Btn2HeldActions")
                 {
-                    GO.Btn2HeldActions.Add(Pair);
+                    GO.Btn2HeldActions.Add(Action);
                 }
                 if (Event == "Btn3HeldActions")
                 {
-                    GO.Btn3HeldActions.Add(Pair);
+                    GO.Btn3HeldActions.Add(Action);
                 }
                 if (Event == "Btn4HeldActions")
                 {
-                    GO.Btn4HeldActions.Add(Pair);
+                    GO.Btn4HeldActions.Add(Action);
                 }
                 if (Event == "Btn5HeldActions")
                 {
-                    GO.Btn5HeldActions.Add(Pair);
+                    GO.Btn5HeldActions.Add(Action);
                 }
                 if (Event == "AudioFinishedActions")
                 {
-                    GO.AudioFinishedActions.Add(Pair);
+                    GO.AudioFinishedActions.Add(Action);
                 }
             }
         }
@@ -1195,7 +1192,7 @@ namespace AldeMex
                 Console.Items.Add("Error creating Init Object");
             }
 
-            //Add SaveData.csv
+            //Add SaveData\SAVEGAME.csv
             System.IO.File.WriteAllText(Directory + "\\GameData\\SaveData\\SAVEGAME.csv", "");
 
             //Also Generate a list of audio files that will need to be put into build folder
@@ -1213,7 +1210,7 @@ namespace AldeMex
                     CurrentFile = Directory + "\\GameData\\Audio\\" + System.IO.Path.GetFileName(s);
                     // Overwrite is on, so two sources with the same file name from different
                     // folders end up as one file; the last one copied wins.
-                    System.IO.File.Copy(s, Directory + "\\GameData\\Audio\\" + System.IO.Path.GetFileName(s), true);
+                    System.IO.File.Copy(s, CurrentFile, true);
                 }
             }
             catch
@@ -1343,76 +1340,76 @@ namespace AldeMex
 
             //Populate the event list file
             //Incrementally add these lists
-            string EventListInit = "";
+            string EventListString = "";
 
             // The event order here matches the order used by PopulateActions, CopyActionsForBuild
             // and UpdateUsedEventList. It is part of the build format.
-            EventListInit += LoadActionsToActionsOutput(GO.CreationActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.DestructionActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.PeriodicalActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.CollisionActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.UpPressedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.DownPressedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.LeftPressedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.RightPressedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn1PressedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn2PressedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn3PressedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn4PressedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn5PressedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.UpReleasedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.DownReleasedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.LeftReleasedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.RightReleasedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn1ReleasedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn2ReleasedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn3ReleasedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn4ReleasedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn5ReleasedActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.UpHeldActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.DownHeldActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.LeftHeldActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.RightHeldActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn1HeldActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn2HeldActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn3HeldActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn4HeldActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.Btn5HeldActions);
-            EventListInit += "◘";
-            EventListInit += LoadActionsToActionsOutput(GO.AudioFinishedActions);
-            EventListInit += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.CreationActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.DestructionActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.PeriodicalActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.CollisionActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.UpPressedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.DownPressedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.LeftPressedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.RightPressedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn1PressedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn2PressedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn3PressedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn4PressedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn5PressedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.UpReleasedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.DownReleasedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.LeftReleasedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.RightReleasedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn1ReleasedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn2ReleasedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn3ReleasedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn4ReleasedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn5ReleasedActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.UpHeldActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.DownHeldActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.LeftHeldActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.RightHeldActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn1HeldActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn2HeldActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn3HeldActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn4HeldActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.Btn5HeldActions);
+            EventListString += "◘";
+            EventListString += LoadActionsToActionsOutput(GO.AudioFinishedActions);
+            EventListString += "◘";
             //Combine the strings together and save the GameObject data to a file
-            string OutputGameObject = BasicAttributes + LocalVariableString + EventListInit;
+            string OutputGameObject = BasicAttributes + LocalVariableString + EventListString;
             try
             {
                 if (!Encrypt)
@@ -1510,7 +1507,6 @@ namespace AldeMex
         /// </summary>
         private static void BuildAudioFiles(string Directory, TreeNode TN, ListBox Console)
         {
-            //Populate each game object attribute
             //For each instance of a game object found in this node, copy it's Actions if its a file path
             try
             {

@@ -1353,7 +1353,6 @@ namespace AldeMex
 		/// </summary>
 		private void ParseCode()
 		{
-			List<string[]> FinallyParsedActions = new List<string[]>();
 			int ActionCount = 0;
 			foreach (string Line in GDEScript_TB_Code.Lines)
 			{
@@ -1406,13 +1405,12 @@ namespace AldeMex
 					// quotes or not.
 					builder[index] = '¤';
 				}
-				string Addition = builder.ToString();
 				// Split keeps empty entries, and each one counts toward the token total. `setx  5`
 				// (two spaces) gives `setx`, an empty token and `5`, so the value is empty and 5
 				// becomes the target. `setx 5 ` (trailing space) gives an empty target, which
 				// SetApplyTo turns into "False". A blank line gives one empty token, which is
 				// reported as an unknown command and fails the submit.
-				var Args = Addition.Split(new char[] { '¤' });
+				var Args = builder.ToString().Split(new char[] { '¤' });
 				// The conversion runs twice for each valid line. It has no side effects on
 				// success, so the second call rebuilds the same array. For a bad line only the
 				// first call runs, so its message box appears once.
@@ -1425,7 +1423,7 @@ namespace AldeMex
 					}
 					else
 					{
-						// The flag is only set here, never cleared. The remaining lines are still
+						// ParseCode never clears the flag. The remaining lines are still
 						// parsed and the valid ones still stored, so one submit reports every bad
 						// line.
 						ErrorsFound = true;
@@ -1812,13 +1810,13 @@ namespace AldeMex
 		private string[] ConvertTextActionToAction(string[] TextAction)
 		{
 			string StringAction = TextAction[0];
-			string St0rage = "";
-			string St0rage1 = "";
-			string St0rage2 = "";
-			string St0rage3 = "";
-			string St0rage4 = "";
+			string Storage = "";
+			string Storage1 = "";
+			string Storage2 = "";
+			string Storage3 = "";
+			string Storage4 = "";
 			string ApplyTo = "False";
-			string NewAction = "";
+			string CommandID = "";
 			// Validation must come first. The branches below index tokens without bounds checks
 			// and rely on the token count checked there.
 			if (ValidateTextAction(TextAction) == "OK")
@@ -1827,70 +1825,70 @@ namespace AldeMex
 				{
 					// Single-value commands keep their value in slot 2 and leave slot 1 empty.
 					// ConvertActionToTextAction reads the value back from slot 2.
-					NewAction = "1";
+					CommandID = "1";
 					// Trim strips every leading and trailing '"' and '/', so `"/a/b/"` becomes
 					// `a/b`. Characters in the middle stay.
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "sety")
 				{
-					NewAction = "2";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "2";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "setz")
 				{
-					NewAction = "3";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "3";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "addx")
 				{
-					NewAction = "4";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "4";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "addy")
 				{
-					NewAction = "5";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "5";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "addz")
 				{
-					NewAction = "6";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "6";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "subx")
 				{
-					NewAction = "7";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "7";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "suby")
 				{
-					NewAction = "8";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "8";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "subz")
 				{
-					NewAction = "9";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "9";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "create")
 				{
-					NewAction = "10";
+					CommandID = "10";
 					// create keeps its value in slot 1, not slot 2.
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "destroy")
 				{
-					NewAction = "11";
+					CommandID = "11";
 					// destroy has no value; any second token goes through SetApplyTo(1, 1) as the
 					// target.
 					ApplyTo = SetApplyTo(1, 1, TextAction, ApplyTo);
@@ -1899,382 +1897,381 @@ namespace AldeMex
 				{
 					// Two-value commands fill slots 1 and 2 in token order, and a fourth token is
 					// the target.
-					NewAction = "12";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "12";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "ptts")
 				{
-					NewAction = "13";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "13";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "savegame")
 				{
-					NewAction = "14";
+					CommandID = "14";
 				}
 				if (StringAction == "loadgame")
 				{
-					NewAction = "15";
+					CommandID = "15";
 				}
 				if (StringAction == "setlv")
 				{
-					NewAction = "16";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "16";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "addlv")
 				{
-					NewAction = "17";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "17";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "sublv")
 				{
-					NewAction = "18";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "18";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "mullv")
 				{
-					NewAction = "19";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "19";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "divlv")
 				{
-					NewAction = "20";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "20";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "setgv")
 				{
-					NewAction = "21";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "21";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "addgv")
 				{
-					NewAction = "22";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "22";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "subgv")
 				{
-					NewAction = "23";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "23";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "mulgv")
 				{
-					NewAction = "24";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "24";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "divgv")
 				{
-					NewAction = "25";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "25";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "rsetlv")
 				{
 					// Three-value commands fill slots 1 to 3, and a fifth token is the target.
-					NewAction = "26";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "26";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "raddlv")
 				{
-					NewAction = "27";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "27";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "rsublv")
 				{
-					NewAction = "28";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "28";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "rmullv")
 				{
-					NewAction = "29";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "29";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "rdivlv")
 				{
-					NewAction = "30";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "30";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "rsetgv")
 				{
-					NewAction = "31";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "31";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "raddgv")
 				{
-					NewAction = "32";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "32";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "rsubgv")
 				{
-					NewAction = "33";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "33";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "rmulgv")
 				{
-					NewAction = "34";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "34";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "rdivgv")
 				{
-					NewAction = "35";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "35";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "playa")
 				{
-					NewAction = "36";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "36";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "stopa")
 				{
-					NewAction = "37";
+					CommandID = "37";
 					ApplyTo = SetApplyTo(1, 1, TextAction, ApplyTo);
 				}
 				if (StringAction == "loada")
 				{
-					NewAction = "38";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "38";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "unloada")
 				{
-					NewAction = "39";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "39";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "unloadalla")
 				{
-					NewAction = "40";
+					CommandID = "40";
 				}
 				if (StringAction == "destroyall")
 				{
-					NewAction = "41";
+					CommandID = "41";
 					ApplyTo = SetApplyTo(1, 1, TextAction, ApplyTo);
 				}
 				if (StringAction == "wait")
 				{
-					NewAction = "42";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "42";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "if")
 				{
 					// if fills all five slots from tokens 1 to 5, and a seventh token is the
 					// target.
-					NewAction = "43";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
-					St0rage3 = TextAction[4].Trim(new char[] { '"', '/' });
-					St0rage4 = TextAction[5].Trim(new char[] { '"', '/' });
+					CommandID = "43";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					Storage3 = TextAction[4].Trim(new char[] { '"', '/' });
+					Storage4 = TextAction[5].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(6, 6, TextAction, ApplyTo);
 				}
 				if (StringAction == "endif")
 				{
-					NewAction = "44";
+					CommandID = "44";
 				}
 				if (StringAction == "pausea")
 				{
-					NewAction = "45";
+					CommandID = "45";
 					ApplyTo = SetApplyTo(1, 1, TextAction, ApplyTo);
 				}
 				if (StringAction == "resumea")
 				{
-					NewAction = "46";
+					CommandID = "46";
 					ApplyTo = SetApplyTo(1, 1, TextAction, ApplyTo);
 				}
 				if (StringAction == "ttsww")
 				{
-					NewAction = "47";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "47";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "ttsvol")
 				{
-					NewAction = "48";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "48";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "addaudiovol")
 				{
-					NewAction = "49";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "49";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "subaudiovol")
 				{
-					NewAction = "50";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "50";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "setaudiovol")
 				{
-					NewAction = "51";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "51";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "loop")
 				{
-					NewAction = "52";
+					CommandID = "52";
 					// loop puts its first argument in slot 2 and the optional second one in slot
 					// 1. loop has at most three tokens and SetApplyTo(3, 3) needs more than three,
 					// so loop never gets a target. Example: `loop 5 x` stores "x" in slot 1 and
 					// "5" in slot 2. ConvertActionToTextAction swaps them back.
 					if (TextAction.Length > 2)
 					{
-						St0rage = TextAction[2].Trim(new char[] { '"', '/' });
+						Storage = TextAction[2].Trim(new char[] { '"', '/' });
 					}
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "endloop")
 				{
-					NewAction = "53";
+					CommandID = "53";
 				}
 				if (StringAction == "addpitch")
 				{
-					NewAction = "54";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "54";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "subpitch")
 				{
-					NewAction = "55";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "55";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "setpitch")
 				{
-					NewAction = "56";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "56";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "playposa")
 				{
-					NewAction = "57";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					CommandID = "57";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(3, 3, TextAction, ApplyTo);
 				}
 				if (StringAction == "setroff")
 				{
-					NewAction = "58";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "58";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "setrefdist")
 				{
-					NewAction = "59";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "59";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "setlistener")
 				{
-					NewAction = "60";
+					CommandID = "60";
 					ApplyTo = SetApplyTo(1, 1, TextAction, ApplyTo);
 				}
 				if (StringAction == "stts")
 				{
-					NewAction = "61";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "61";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "setmaxdis")
 				{
-					NewAction = "62";
-					St0rage1 = TextAction[1].Trim(new char[] { '"', '/' });
+					CommandID = "62";
+					Storage1 = TextAction[1].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(2, 2, TextAction, ApplyTo);
 				}
 				if (StringAction == "setaudiodir")
 				{
-					NewAction = "63";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "63";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "incaudiodir")
 				{
-					NewAction = "64";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "64";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				if (StringAction == "decaudiodir")
 				{
-					NewAction = "65";
-					St0rage = TextAction[1].Trim(new char[] { '"', '/' });
-					St0rage1 = TextAction[2].Trim(new char[] { '"', '/' });
-					St0rage2 = TextAction[3].Trim(new char[] { '"', '/' });
+					CommandID = "65";
+					Storage = TextAction[1].Trim(new char[] { '"', '/' });
+					Storage1 = TextAction[2].Trim(new char[] { '"', '/' });
+					Storage2 = TextAction[3].Trim(new char[] { '"', '/' });
 					ApplyTo = SetApplyTo(4, 4, TextAction, ApplyTo);
 				}
 				// This slot order is the stored layout that ConvertActionToTextAction reads as
 				// Action[0] to Action[6]. Reordering it breaks reading back actions in this
 				// layout.
-				string[] ReturnArray = new string[]
+				return new string[]
 				{
-					NewAction,
-					St0rage,
-					St0rage1,
-					St0rage2,
-					St0rage3,
-					St0rage4,
+					CommandID,
+					Storage,
+					Storage1,
+					Storage2,
+					Storage3,
+					Storage4,
 					ApplyTo
 				};
-				return ReturnArray;
 			}
 			else
 			{
@@ -2294,11 +2291,11 @@ namespace AldeMex
 		private string ConvertActionToTextAction(string[] Action)
 		{
 			string TextAction = "";
-			string St0rage = Action[1];
-			string St0rage1 = Action[2];
-			string St0rage2 = Action[3];
-			string St0rage3 = Action[4];
-			string St0rage4 = Action[5];
+			string Storage = Action[1];
+			string Storage1 = Action[2];
+			string Storage2 = Action[3];
+			string Storage3 = Action[4];
+			string Storage4 = Action[5];
 			string ApplyTo = Action[6];
 			string CommandID = Action[0];
 			bool IsUsingStorage = false;
@@ -2317,52 +2314,52 @@ namespace AldeMex
 			{
 				case "1":
 					TextAction = "setx";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "2":
 					TextAction = "sety";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "3":
 					TextAction = "setz";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "4":
 					TextAction = "addx";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "5":
 					TextAction = "addy";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "6":
 					TextAction = "addz";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "7":
 					TextAction = "subx";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "8":
 					TextAction = "suby";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "9":
 					TextAction = "subz";
-					St0rage1 = Action[2].Trim(new char[] { '"', '/' });
+					Storage1 = Action[2].Trim(new char[] { '"', '/' });
 					IsUsingStorage1 = true;
 					break;
 				case "10":
 					TextAction = "create";
-					St0rage = Action[1].Trim(new char[] { '"', '/' });
+					Storage = Action[1].Trim(new char[] { '"', '/' });
 					IsUsingStorage = true;
 					break;
 				case "11":
@@ -2370,14 +2367,14 @@ namespace AldeMex
 					break;
 				case "12":
 					TextAction = "ltts";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "13":
 					TextAction = "ptts";
-					St0rage1 = Action[2].Trim(new char[] { '"', '/' });
+					Storage1 = Action[2].Trim(new char[] { '"', '/' });
 					IsUsingStorage1 = true;
 					break;
 				case "14":
@@ -2388,168 +2385,168 @@ namespace AldeMex
 					break;
 				case "16":
 					TextAction = "setlv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "17":
 					TextAction = "addlv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "18":
 					TextAction = "sublv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "19":
 					TextAction = "mullv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "20":
 					TextAction = "divlv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "21":
 					TextAction = "setgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "22":
 					TextAction = "addgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "23":
 					TextAction = "subgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "24":
 					TextAction = "mulgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "25":
 					TextAction = "divgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "26":
 					TextAction = "rsetlv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "27":
 					TextAction = "raddlv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "28":
 					TextAction = "rsublv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "29":
 					TextAction = "rmullv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "30":
 					TextAction = "rdivlv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "31":
 					TextAction = "rsetgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "32":
 					TextAction = "raddgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "33":
 					TextAction = "rsubgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "34":
 					TextAction = "rmulgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "35":
 					TextAction = "rdivgv";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
 					break;
 				case "36":
 					TextAction = "playa";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
@@ -2558,14 +2555,14 @@ namespace AldeMex
 					break;
 				case "38":
 					TextAction = "loada";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "39":
 					TextAction = "unloada";
-					St0rage = Action[1];
+					Storage = Action[1];
 					IsUsingStorage = true;
 					break;
 				case "40":
@@ -2576,16 +2573,16 @@ namespace AldeMex
 					break;
 				case "42":
 					TextAction = "wait";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "43":
 					TextAction = "if";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
-					St0rage2 = Action[3];
-					St0rage3 = Action[4];
-					St0rage4 = Action[5];
+					Storage = Action[1];
+					Storage1 = Action[2];
+					Storage2 = Action[3];
+					Storage3 = Action[4];
+					Storage4 = Action[5];
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					IsUsingStorage = true;
@@ -2603,27 +2600,27 @@ namespace AldeMex
 					break;
 				case "47":
 					TextAction = "ttsww";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "48":
 					TextAction = "ttsvol";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "49":
 					TextAction = "addaudiovol";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "50":
 					TextAction = "subaudiovol";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "51":
 					TextAction = "setaudiovol";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "52":
@@ -2634,10 +2631,10 @@ namespace AldeMex
 					// array.
 					if (Action.Length > 2)
 					{
-						St0rage = Action[2];
+						Storage = Action[2];
 						IsUsingStorage = true;
 					}
-					St0rage1 = Action[1];
+					Storage1 = Action[1];
 					IsUsingStorage1 = true;
 					break;
 				case "53":
@@ -2645,34 +2642,34 @@ namespace AldeMex
 					break;
 				case "54":
 					TextAction = "addpitch";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "55":
 					TextAction = "subpitch";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "56":
 					TextAction = "setpitch";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "57":
 					TextAction = "playposa";
-					St0rage = Action[1];
-					St0rage1 = Action[2];
+					Storage = Action[1];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					IsUsingStorage = true;
 					break;
 				case "58":
 					TextAction = "setroff";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "59":
 					TextAction = "setrefdist";
-					St0rage1 = Action[2];
+					Storage1 = Action[2];
 					IsUsingStorage1 = true;
 					break;
 				case "60":
@@ -2680,37 +2677,37 @@ namespace AldeMex
 					break;
 				case "61":
 					TextAction = "stts";
-					St0rage1 = Action[2].Trim(new char[] { '"', '/' });
+					Storage1 = Action[2].Trim(new char[] { '"', '/' });
 					IsUsingStorage1 = true;
 					break;
 				case "62":
 					TextAction = "setmaxdis";
-					St0rage1 = Action[2].Trim(new char[] { '"', '/' });
+					Storage1 = Action[2].Trim(new char[] { '"', '/' });
 					IsUsingStorage1 = true;
 					break;
 				case "63":
 					TextAction = "setaudiodir";
-					St0rage = Action[1].Trim(new char[] { '"', '/' });
-					St0rage1 = Action[2].Trim(new char[] { '"', '/' });
-					St0rage2 = Action[3].Trim(new char[] { '"', '/' });
+					Storage = Action[1].Trim(new char[] { '"', '/' });
+					Storage1 = Action[2].Trim(new char[] { '"', '/' });
+					Storage2 = Action[3].Trim(new char[] { '"', '/' });
 					IsUsingStorage = true;
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					break;
 				case "64":
 					TextAction = "incaudiodir";
-					St0rage = Action[1].Trim(new char[] { '"', '/' });
-					St0rage1 = Action[2].Trim(new char[] { '"', '/' });
-					St0rage2 = Action[3].Trim(new char[] { '"', '/' });
+					Storage = Action[1].Trim(new char[] { '"', '/' });
+					Storage1 = Action[2].Trim(new char[] { '"', '/' });
+					Storage2 = Action[3].Trim(new char[] { '"', '/' });
 					IsUsingStorage = true;
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
 					break;
 				case "65":
 					TextAction = "decaudiodir";
-					St0rage = Action[1].Trim(new char[] { '"', '/' });
-					St0rage1 = Action[2].Trim(new char[] { '"', '/' });
-					St0rage2 = Action[3].Trim(new char[] { '"', '/' });
+					Storage = Action[1].Trim(new char[] { '"', '/' });
+					Storage1 = Action[2].Trim(new char[] { '"', '/' });
+					Storage2 = Action[3].Trim(new char[] { '"', '/' });
 					IsUsingStorage = true;
 					IsUsingStorage1 = true;
 					IsUsingStorage2 = true;
@@ -2718,34 +2715,33 @@ namespace AldeMex
 			}
 			// Output order is slot 1, 2, 3, 4, 5, then the target. This matches the token order
 			// ConvertTextActionToAction reads, except for loop, whose case above swaps the slots.
-			string FinalTextAction = TextAction;
 			if (IsUsingStorage)
 			{
-				FinalTextAction = FinalTextAction + " \"" + St0rage + "\"";
+				TextAction = TextAction + " \"" + Storage + "\"";
 			}
 			if (IsUsingStorage1 == true)
 			{
-				FinalTextAction = FinalTextAction + " \"" + St0rage1 + "\"";
+				TextAction = TextAction + " \"" + Storage1 + "\"";
 			}
 			if (IsUsingStorage2 == true)
 			{
-				FinalTextAction = FinalTextAction + " \"" + St0rage2 + "\"";
+				TextAction = TextAction + " \"" + Storage2 + "\"";
 			}
 			if (IsUsingStorage3 == true)
 			{
-				FinalTextAction = FinalTextAction + " \"" + St0rage3 + "\"";
+				TextAction = TextAction + " \"" + Storage3 + "\"";
 			}
 			if (IsUsingStorage4 == true)
 			{
-				FinalTextAction = FinalTextAction + " \"" + St0rage4 + "\"";
+				TextAction = TextAction + " \"" + Storage4 + "\"";
 			}
 			// "False" means no target, so it is left out. A target whose name is literally False
 			// is stored the same way as no target.
 			if(ApplyTo != "False")
 			{
-				FinalTextAction = FinalTextAction + " \"" + ApplyTo + "\"";
+				TextAction = TextAction + " \"" + ApplyTo + "\"";
 			}
-			return FinalTextAction;
+			return TextAction;
 		}
 
 		private void GDEScript_btn_Submit_Click(object sender, EventArgs e)
@@ -2757,7 +2753,6 @@ namespace AldeMex
 			RemoveActions(PassedInGO, SelectedEventID);
 			// Reset here so that a failure from an earlier submit does not block this one.
 			ErrorsFound = false;
-			string[][] TextActions = new string[GDEScript_TB_Code.Lines.Length][];
 			ParseCode();
 			if (!ErrorsFound)
 			{
