@@ -451,23 +451,23 @@ namespace AldeMex
             }
 
             //put local variables here
-            int VarListLength = 0;
+            int ItemIndex = 0;
             for (int Var = 0; Var < GO.LocalVariables.Count; Var++)
             {
                 // Variables are flattened into alternating name, value items. Example: two
                 // variables (a,1) and (b,2) give "a◙1◙b◙2", with no ◙ after the last item. An
                 // empty list gives an empty field between two ◘.
                 GOData += GO.LocalVariables[Var][0] + "◙" + GO.LocalVariables[Var][1];
-                if (VarListLength < GO.LocalVariables.Count - 1)
+                if (ItemIndex < GO.LocalVariables.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             // Closes the local variables field, which is field 11.
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //creation events
             foreach (string[] Action in GO.CreationActions)
@@ -485,11 +485,11 @@ namespace AldeMex
                 // A ◙ goes between actions but not after the last one. Example: two actions give 7
                 // + 7 = 14 items joined by 13 ◙. Splitting on ◙ then returns exactly 14 pieces,
                 // which LoadObjectActions needs to land on a multiple of 7.
-                if (VarListLength < GO.CreationActions.Count - 1)
+                if (ItemIndex < GO.CreationActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             // The order of these event sections must match the EventNo numbering in
@@ -497,7 +497,7 @@ namespace AldeMex
             // Creation is field 12 and EventNo 0, so each event's field index is its EventNo plus
             // 12. Right comes before Left in the pressed, released and held groups.
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //destruction events
             foreach (string[] Action in GO.DestructionActions)
@@ -509,15 +509,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.DestructionActions.Count - 1)
+                if (ItemIndex < GO.DestructionActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //periodical events
             foreach (string[] Action in GO.PeriodicalActions)
@@ -529,15 +529,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.PeriodicalActions.Count - 1)
+                if (ItemIndex < GO.PeriodicalActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //collision events
             foreach (string[] Action in GO.CollisionActions)
@@ -549,15 +549,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.CollisionActions.Count - 1)
+                if (ItemIndex < GO.CollisionActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //up arrow pressed events
             foreach (string[] Action in GO.UpPressedActions)
@@ -569,15 +569,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.UpPressedActions.Count - 1)
+                if (ItemIndex < GO.UpPressedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //down arrow pressed events
             foreach (string[] Action in GO.DownPressedActions)
@@ -589,15 +589,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.DownPressedActions.Count - 1)
+                if (ItemIndex < GO.DownPressedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //right arrow pressed events
             foreach (string[] Action in GO.RightPressedActions)
@@ -609,15 +609,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.RightPressedActions.Count - 1)
+                if (ItemIndex < GO.RightPressedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //left arrow pressed events
             foreach (string[] Action in GO.LeftPressedActions)
@@ -629,15 +629,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.LeftPressedActions.Count - 1)
+                if (ItemIndex < GO.LeftPressedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 1 pressed events
             foreach (string[] Action in GO.BtnOnePressedActions)
@@ -649,15 +649,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnOnePressedActions.Count - 1)
+                if (ItemIndex < GO.BtnOnePressedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 2 pressed events
             foreach (string[] Action in GO.BtnTwoPressedActions)
@@ -669,15 +669,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnTwoPressedActions.Count - 1)
+                if (ItemIndex < GO.BtnTwoPressedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 3 pressed events
             foreach (string[] Action in GO.BtnThreePressedActions)
@@ -689,15 +689,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnThreePressedActions.Count - 1)
+                if (ItemIndex < GO.BtnThreePressedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 4 pressed events
             foreach (string[] Action in GO.BtnFourPressedActions)
@@ -709,15 +709,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnFourPressedActions.Count - 1)
+                if (ItemIndex < GO.BtnFourPressedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 5 pressed events
             foreach (string[] Action in GO.BtnFivePressedActions)
@@ -729,15 +729,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnFivePressedActions.Count - 1)
+                if (ItemIndex < GO.BtnFivePressedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //up arrow released events
             foreach (string[] Action in GO.UpReleasedActions)
@@ -749,15 +749,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.UpReleasedActions.Count - 1)
+                if (ItemIndex < GO.UpReleasedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //down arrow released events
             foreach (string[] Action in GO.DownReleasedActions)
@@ -769,15 +769,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.DownReleasedActions.Count - 1)
+                if (ItemIndex < GO.DownReleasedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //right arrow released events
             foreach (string[] Action in GO.RightReleasedActions)
@@ -789,15 +789,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.RightReleasedActions.Count - 1)
+                if (ItemIndex < GO.RightReleasedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //left arrow released events
             foreach (string[] Action in GO.LeftReleasedActions)
@@ -809,15 +809,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.LeftReleasedActions.Count - 1)
+                if (ItemIndex < GO.LeftReleasedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 1 released events
             foreach (string[] Action in GO.BtnOneReleasedActions)
@@ -829,15 +829,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnOneReleasedActions.Count - 1)
+                if (ItemIndex < GO.BtnOneReleasedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 2 released events
             foreach (string[] Action in GO.BtnTwoReleasedActions)
@@ -849,15 +849,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnTwoReleasedActions.Count - 1)
+                if (ItemIndex < GO.BtnTwoReleasedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 3 released events
             foreach (string[] Action in GO.BtnThreeReleasedActions)
@@ -869,15 +869,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnThreeReleasedActions.Count - 1)
+                if (ItemIndex < GO.BtnThreeReleasedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 4 released events
             foreach (string[] Action in GO.BtnFourReleasedActions)
@@ -889,15 +889,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnFourReleasedActions.Count - 1)
+                if (ItemIndex < GO.BtnFourReleasedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 5 released events
             foreach (string[] Action in GO.BtnFiveReleasedActions)
@@ -909,15 +909,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnFiveReleasedActions.Count - 1)
+                if (ItemIndex < GO.BtnFiveReleasedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //up arrow held events
             foreach (string[] Action in GO.UpHoldActions)
@@ -929,15 +929,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.UpHoldActions.Count - 1)
+                if (ItemIndex < GO.UpHoldActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //down arrow held events
             foreach (string[] Action in GO.DownHoldActions)
@@ -949,15 +949,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.DownHoldActions.Count - 1)
+                if (ItemIndex < GO.DownHoldActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //right arrow held events
             foreach (string[] Action in GO.RightHoldActions)
@@ -969,15 +969,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.RightHoldActions.Count - 1)
+                if (ItemIndex < GO.RightHoldActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //left arrow held events
             foreach (string[] Action in GO.LeftHoldActions)
@@ -989,15 +989,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.LeftHoldActions.Count - 1)
+                if (ItemIndex < GO.LeftHoldActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 1 held events
             foreach (string[] Action in GO.BtnOneHoldActions)
@@ -1009,15 +1009,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnOneHoldActions.Count - 1)
+                if (ItemIndex < GO.BtnOneHoldActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 2 held events
             foreach (string[] Action in GO.BtnTwoHoldActions)
@@ -1029,15 +1029,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnTwoHoldActions.Count - 1)
+                if (ItemIndex < GO.BtnTwoHoldActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 3 held events
             foreach (string[] Action in GO.BtnThreeHoldActions)
@@ -1049,15 +1049,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnThreeHoldActions.Count - 1)
+                if (ItemIndex < GO.BtnThreeHoldActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 4 held events
             foreach (string[] Action in GO.BtnFourHoldActions)
@@ -1069,15 +1069,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnFourHoldActions.Count - 1)
+                if (ItemIndex < GO.BtnFourHoldActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //action 5 held events
             foreach (string[] Action in GO.BtnFiveHoldActions)
@@ -1089,15 +1089,15 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.BtnFiveHoldActions.Count - 1)
+                if (ItemIndex < GO.BtnFiveHoldActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
 
             GOData += "◘";
-            VarListLength = 0;
+            ItemIndex = 0;
 
             //audio finished events
             foreach (string[] Action in GO.AudioFinishedActions)
@@ -1109,11 +1109,11 @@ namespace AldeMex
                 GOData += Action[4] + "◙";
                 GOData += Action[5] + "◙";
                 GOData += Action[6];
-                if (VarListLength < GO.AudioFinishedActions.Count - 1)
+                if (ItemIndex < GO.AudioFinishedActions.Count - 1)
                 {
                     GOData += "◙";
                 }
-                VarListLength++;
+                ItemIndex++;
             }
             GOData += "◘";
 
@@ -1144,8 +1144,7 @@ namespace AldeMex
             GOData += GO.SavedAudioName;
             GOData += "◘";
 
-            // The volume goes through the default string conversion of its type, so its text form
-            // follows that type's ToString.
+            // SavedAudioVolume is a string and is written as is.
             GOData += GO.SavedAudioVolume;
             GOData += "◘";
 
@@ -1238,9 +1237,9 @@ namespace AldeMex
         public static bool ListCheckSum(List<string>[] Lists)
         {
             int ControlLength = Lists[0].Count;
-            foreach (List<string> uut in Lists)
+            foreach (List<string> CheckedList in Lists)
             {
-                if (ControlLength != uut.Count)
+                if (ControlLength != CheckedList.Count)
                 {
                     return false;
                 }
@@ -1392,8 +1391,7 @@ namespace AldeMex
         /// </summary>
         public static bool IsNumber(string input)
         {
-            int IsNum;
-            if (int.TryParse(input, out IsNum))
+            if (int.TryParse(input, out _))
             {
                 return true;
             }

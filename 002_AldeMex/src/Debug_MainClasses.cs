@@ -979,37 +979,37 @@ namespace AldeMex
                                         Debug_MainClasses.GameObject CollidingObject = Debug_Data.GetGameObjectByID(CollidingGo);
                                         if (CollidingObject != null)
                                         {
-                                            PerofrmActionWithConditionCheck(CollidingObject, GOEventActions[t], "Collision");
+                                            PerformActionWithConditionCheck(CollidingObject, GOEventActions[t], "Collision");
                                         }
                                     }
                                     else if ((Target == "False" || Target == "false") && OverrideGO == null)
                                     {
-                                        PerofrmActionWithConditionCheck(this, GOEventActions[t], Event);
+                                        PerformActionWithConditionCheck(this, GOEventActions[t], Event);
                                     }
                                     else if (OverrideGO == null)
                                     {
                                         if (Debug_Data.GetGameObject(Target) != null)
                                         {
-                                            PerofrmActionWithConditionCheck(Debug_Data.GetGameObject(Target), GOEventActions[t], Event);
+                                            PerformActionWithConditionCheck(Debug_Data.GetGameObject(Target), GOEventActions[t], Event);
                                         }
                                         else if (Target == "")
                                         {
-                                            PerofrmActionWithConditionCheck(this, GOEventActions[t], Event);
+                                            PerformActionWithConditionCheck(this, GOEventActions[t], Event);
                                         }
                                     }
                                     else
                                     {
                                         if (Target == "LoopGO")
                                         {
-                                            PerofrmActionWithConditionCheck(OverrideGO, GOEventActions[t], Event);
+                                            PerformActionWithConditionCheck(OverrideGO, GOEventActions[t], Event);
                                         }
                                         else if (Debug_Data.GetGameObject(Target) != null)
                                         {
-                                            PerofrmActionWithConditionCheck(Debug_Data.GetGameObject(Target), GOEventActions[t], Event);
+                                            PerformActionWithConditionCheck(Debug_Data.GetGameObject(Target), GOEventActions[t], Event);
                                         }
                                         else if (Target == "" || Target == "False" || Target == "false")
                                         {
-                                            PerofrmActionWithConditionCheck(this, GOEventActions[t], Event);
+                                            PerformActionWithConditionCheck(this, GOEventActions[t], Event);
                                         }
                                     }
                                 }
@@ -1101,7 +1101,6 @@ namespace AldeMex
                             if (GOEventActions[t][0] == "42" && ReturnASC(Event) < 1)
                             {
                                 SetEventWaitIndex(Event, t);
-                                WaitIndex = ReturnWaitIndex(Event);
                                 break;
                             }
                         }
@@ -1141,7 +1140,7 @@ namespace AldeMex
             /// counter holds how many levels of condition are currently false and skipping. While
             /// that counter is above 0, only 43 and 44 are looked at.
             /// </summary>
-            public void PerofrmActionWithConditionCheck(Debug_MainClasses.GameObject GO, string[] ActionLine, string ASCName)
+            public void PerformActionWithConditionCheck(Debug_MainClasses.GameObject GO, string[] ActionLine, string ASCName)
             {
                 if (!Form_DebugMode.KillMainThreadFlag)
                 {
@@ -1242,8 +1241,8 @@ namespace AldeMex
             /// Tests a condition. VariableType and CheckVarType select where each side gets its
             /// value: "L" for a local variable, "G" for a global variable, "C" for the text itself.
             /// A VariableType of "Col" turns the test into a collision test by object name. A bare
-            /// x, y or z on either side stands for GO's coordinate, unless a variable of that name
-            /// is looked up afterwards.
+            /// x, y or z on either side stands for GO's coordinate, unless the "C" type or a found
+            /// "L" or "G" variable of that name replaces it afterwards.
             /// </summary>
             public bool ActionConditionMet(Debug_MainClasses.GameObject GO, string VariableType, string Operator, string Variable, string CheckVarType, string CheckVar)
             {
@@ -1473,8 +1472,8 @@ namespace AldeMex
                     }
                 }
 
-                // Reached when the operator is not one of the six recognised ones. The condition
-                // then counts as false.
+                // Reached when the test fails or the operator is not one of the six recognised
+                // ones. The condition then counts as false.
                 return false;
             }
 
@@ -1610,7 +1609,7 @@ namespace AldeMex
             {
                 if (GO.ChannelID != -1 && !GO.PlayingRelativeAudio)
                 {
-                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Position, (float)GO.X, (float)GO.Y, (float)GO.Z);
+                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Position, GO.X, GO.Y, GO.Z);
                     AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Velocity, 0f, 0f, 0f);
                 }
 
@@ -1633,9 +1632,8 @@ namespace AldeMex
                 }
                 else
                 {
-                    // GetVarVal is called on a name that is not a global variable here, and its
-                    // result must allow ToString. Its behaviour for unknown names decides whether
-                    // the local lookup is reached.
+                    // GetVarVal gives "Null" for a name that is not a global variable, which is not
+                    // an integer, so the local lookup follows.
                     string VarValue = Debug_Data.GetVarVal(Amount).ToString();
                     if (Functions.isInteger(VarValue))
                     {
@@ -1818,8 +1816,7 @@ namespace AldeMex
                                 Debug_Data.AssigningChannel = true;
                                 ReleaseCurrentChannel(GO);
                                 // This short pause comes between releasing the old channel and
-                                // claiming the new one. Its effect on other threads cannot be judged
-                                // from this file.
+                                // claiming the new one.
                                 Thread.Sleep(5);
                                 GO.ChannelID = Channel;
                                 Debug_Data.AssigningChannel = false;
@@ -1844,7 +1841,7 @@ namespace AldeMex
                                     Debug_Data.SetAudioSourcePosition(GO.ChannelID, 0);
                                     AL.GetSource(Debug_Data.AudioChannels[GO.ChannelID], ALSourcef.Gain, out GO.LastVolume);
                                     AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSourceb.Looping, GO.AudioLoops == -1);
-                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Position, (float)GO.X, (float)GO.Y, (float)GO.Z);
+                                    AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Position, GO.X, GO.Y, GO.Z);
                                     AL.Source(Debug_Data.AudioChannels[GO.ChannelID], ALSource3f.Velocity, 0f, 0f, 0f);
 
                                     StartChannelPlayback(GO, Param1, Volume, true);
@@ -2707,13 +2704,13 @@ namespace AldeMex
 
             /// <summary>
             /// Places the listener at GO's coordinates and sets listener gain back to 1. Velocity
-            /// is given the same vector as position, as it is for sources.
+            /// is given the same vector as position.
             /// </summary>
             public void SetListenerPosition(Debug_MainClasses.GameObject GO)
             {
-                AL.Listener(ALListener3f.Position, (float)GO.X, (float)GO.Y, (float)GO.Z);
+                AL.Listener(ALListener3f.Position, GO.X, GO.Y, GO.Z);
                 AL.Listener(ALListenerf.Gain, 1f);
-                AL.Listener(ALListener3f.Velocity, (float)GO.X, (float)GO.Y, (float)GO.Z);
+                AL.Listener(ALListener3f.Velocity, GO.X, GO.Y, GO.Z);
             }
 
             #endregion
@@ -2721,126 +2718,126 @@ namespace AldeMex
             #region Text To Speech
 
             /// <summary>
-            /// Stores text, volume and word rate for one speech channel. Par1 is the channel number
+            /// Stores text, volume and word rate for one speech channel. Channel is the channel number
             /// as text. It must parse as an integer and be a valid index into the TTS arrays. The
             /// arrays are what RunTTS reads. The numbered fields are set as well for channels 1 to
             /// 19.
             /// </summary>
-            public void SetTTS(string Par1, string ToSpeak)
+            public void SetTTS(string Channel, string ToSpeak)
             {
-                Debug_Data.TTS[int.Parse(Par1)] = ToSpeak;
-                Debug_Data.TTS_Vol[int.Parse(Par1)] = Debug_Data.TTSVolume;
-                Debug_Data.TTS_WW[int.Parse(Par1)] = Debug_Data.TTSWordRate;
+                Debug_Data.TTS[int.Parse(Channel)] = ToSpeak;
+                Debug_Data.TTS_Vol[int.Parse(Channel)] = Debug_Data.TTSVolume;
+                Debug_Data.TTS_WW[int.Parse(Channel)] = Debug_Data.TTSWordRate;
 
-                if (Par1 == "1")
+                if (Channel == "1")
                 {
                     Debug_Data.TTS1 = ToSpeak;
                     Debug_Data.TTS1_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS1_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "2")
+                if (Channel == "2")
                 {
                     Debug_Data.TTS2 = ToSpeak;
                     Debug_Data.TTS2_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS2_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "3")
+                if (Channel == "3")
                 {
                     Debug_Data.TTS3 = ToSpeak;
                     Debug_Data.TTS3_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS3_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "4")
+                if (Channel == "4")
                 {
                     Debug_Data.TTS4 = ToSpeak;
                     Debug_Data.TTS4_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS4_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "5")
+                if (Channel == "5")
                 {
                     Debug_Data.TTS5 = ToSpeak;
                     Debug_Data.TTS5_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS5_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "6")
+                if (Channel == "6")
                 {
                     Debug_Data.TTS6 = ToSpeak;
                     Debug_Data.TTS6_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS6_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "7")
+                if (Channel == "7")
                 {
                     Debug_Data.TTS7 = ToSpeak;
                     Debug_Data.TTS7_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS7_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "8")
+                if (Channel == "8")
                 {
                     Debug_Data.TTS8 = ToSpeak;
                     Debug_Data.TTS8_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS8_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "9")
+                if (Channel == "9")
                 {
                     Debug_Data.TTS9 = ToSpeak;
                     Debug_Data.TTS9_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS9_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "10")
+                if (Channel == "10")
                 {
                     Debug_Data.TTS10 = ToSpeak;
                     Debug_Data.TTS10_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS10_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "11")
+                if (Channel == "11")
                 {
                     Debug_Data.TTS11 = ToSpeak;
                     Debug_Data.TTS11_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS11_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "12")
+                if (Channel == "12")
                 {
                     Debug_Data.TTS12 = ToSpeak;
                     Debug_Data.TTS12_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS12_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "13")
+                if (Channel == "13")
                 {
                     Debug_Data.TTS13 = ToSpeak;
                     Debug_Data.TTS13_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS13_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "14")
+                if (Channel == "14")
                 {
                     Debug_Data.TTS14 = ToSpeak;
                     Debug_Data.TTS14_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS14_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "15")
+                if (Channel == "15")
                 {
                     Debug_Data.TTS15 = ToSpeak;
                     Debug_Data.TTS15_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS15_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "16")
+                if (Channel == "16")
                 {
                     Debug_Data.TTS16 = ToSpeak;
                     Debug_Data.TTS16_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS16_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "17")
+                if (Channel == "17")
                 {
                     Debug_Data.TTS17 = ToSpeak;
                     Debug_Data.TTS17_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS17_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "18")
+                if (Channel == "18")
                 {
                     Debug_Data.TTS18 = ToSpeak;
                     Debug_Data.TTS18_Vol = Debug_Data.TTSVolume;
                     Debug_Data.TTS18_WW = Debug_Data.TTSWordRate;
                 }
-                if (Par1 == "19")
+                if (Channel == "19")
                 {
                     Debug_Data.TTS19 = ToSpeak;
                     Debug_Data.TTS19_Vol = Debug_Data.TTSVolume;
@@ -2852,30 +2849,30 @@ namespace AldeMex
             /// Speech runs on a separate task so the event thread does not block. The channel's
             /// text, volume and rate are read when the task runs, not when it is queued.
             /// </summary>
-            public void RunTTS(string Par1)
+            public void RunTTS(string Channel)
             {
-                Task SpeechTask = new Task(() => RunTTS(Debug_Data.TTS[int.Parse(Par1)], Debug_Data.TTS_Vol[int.Parse(Par1)], Debug_Data.TTS_WW[int.Parse(Par1)], int.Parse(Par1)));
+                Task SpeechTask = new Task(() => RunTTS(Debug_Data.TTS[int.Parse(Channel)], Debug_Data.TTS_Vol[int.Parse(Channel)], Debug_Data.TTS_WW[int.Parse(Channel)], int.Parse(Channel)));
                 SpeechTask.Start();
             }
 
             /// <summary>
             /// Speaks on one channel and blocks until speech ends or the channel's stop flag is
-            /// raised. A busy channel ignores new requests. StopListener is the channel index.
+            /// raised. A busy channel ignores new requests. Channel is the channel index.
             /// </summary>
-            public void RunTTS(string TTS_Speech, int Vol, int WordRate, int StopListener)
+            public void RunTTS(string TTS_Speech, int Vol, int WordRate, int Channel)
             {
                 // The busy flag is read and raised under one lock, so two tasks cannot both take
                 // the channel.
                 bool WasBusy;
                 lock (Debug_Data.TTS_Busy)
                 {
-                    WasBusy = Debug_Data.TTS_Busy[StopListener];
-                    Debug_Data.TTS_Busy[StopListener] = true;
+                    WasBusy = Debug_Data.TTS_Busy[Channel];
+                    Debug_Data.TTS_Busy[Channel] = true;
                 }
                 if (!WasBusy)
                 {
-                    Debug_Data.TTS_Stop[StopListener] = true;
-                    Debug_Data.TTS_Busy[StopListener] = true;
+                    Debug_Data.TTS_Stop[Channel] = true;
+                    Debug_Data.TTS_Busy[Channel] = true;
 
                     SpeechSynthesizer Synth = new SpeechSynthesizer();
                     // Halving maps the stored volume onto the synthesizer's volume scale. For
@@ -2901,15 +2898,15 @@ namespace AldeMex
 
                     // Any stop request raised before speech actually starts is cleared here, so
                     // only a request made while speaking cancels it.
-                    Debug_Data.TTS_Stop[StopListener] = false;
+                    Debug_Data.TTS_Stop[Channel] = false;
 
                     // This loop busy-waits with no sleep. One core stays occupied for as long as
                     // the speech lasts.
                     while (Synth.State == SynthesizerState.Speaking)
                     {
-                        if (Debug_Data.TTS_Stop[StopListener])
+                        if (Debug_Data.TTS_Stop[Channel])
                         {
-                            Debug_Data.TTS_Busy[StopListener] = false;
+                            Debug_Data.TTS_Busy[Channel] = false;
                             Synth.SpeakAsyncCancel(SpeakPrompt);
                             Synth.Dispose();
                             // The busy flag is cleared and the synthesizer released before the
@@ -2919,7 +2916,7 @@ namespace AldeMex
                     }
 
                     Synth.Dispose();
-                    Debug_Data.TTS_Busy[StopListener] = false;
+                    Debug_Data.TTS_Busy[Channel] = false;
                 }
             }
 
@@ -3116,19 +3113,19 @@ namespace AldeMex
                                     {
                                         // Literal arithmetic is rounded to 5 decimal places. For
                                         // example, 0.1 + 0.2 is stored as "0.3".
-                                        Debug_Data.GlobalVariables[Index][1] = Math.Round((double)(float.Parse(Debug_Data.GlobalVariables[Index][1]) + float.Parse(Par1)), 5).ToString();
+                                        Debug_Data.GlobalVariables[Index][1] = Math.Round(float.Parse(Debug_Data.GlobalVariables[Index][1]) + float.Parse(Par1), 5).ToString();
                                     }
                                     if (Operator == "-")
                                     {
-                                        Debug_Data.GlobalVariables[Index][1] = Math.Round((double)(float.Parse(Debug_Data.GlobalVariables[Index][1]) - float.Parse(Par1)), 5).ToString();
+                                        Debug_Data.GlobalVariables[Index][1] = Math.Round(float.Parse(Debug_Data.GlobalVariables[Index][1]) - float.Parse(Par1), 5).ToString();
                                     }
                                     if (Operator == "*")
                                     {
-                                        Debug_Data.GlobalVariables[Index][1] = Math.Round((double)(float.Parse(Debug_Data.GlobalVariables[Index][1]) * float.Parse(Par1)), 5).ToString();
+                                        Debug_Data.GlobalVariables[Index][1] = Math.Round(float.Parse(Debug_Data.GlobalVariables[Index][1]) * float.Parse(Par1), 5).ToString();
                                     }
                                     if (Operator == "/")
                                     {
-                                        Debug_Data.GlobalVariables[Index][1] = Math.Round((double)(float.Parse(Debug_Data.GlobalVariables[Index][1]) / float.Parse(Par1)), 5).ToString();
+                                        Debug_Data.GlobalVariables[Index][1] = Math.Round(float.Parse(Debug_Data.GlobalVariables[Index][1]) / float.Parse(Par1), 5).ToString();
                                     }
                                 }
                             }
@@ -3348,19 +3345,19 @@ namespace AldeMex
                                     }
                                     if (Operator == "+")
                                     {
-                                        GO.LocalVariables[Index][1] = Math.Round((double)(float.Parse(GO.LocalVariables[Index][1]) + float.Parse(Par1)), 5).ToString();
+                                        GO.LocalVariables[Index][1] = Math.Round(float.Parse(GO.LocalVariables[Index][1]) + float.Parse(Par1), 5).ToString();
                                     }
                                     if (Operator == "-")
                                     {
-                                        GO.LocalVariables[Index][1] = Math.Round((double)(float.Parse(GO.LocalVariables[Index][1]) - float.Parse(Par1)), 5).ToString();
+                                        GO.LocalVariables[Index][1] = Math.Round(float.Parse(GO.LocalVariables[Index][1]) - float.Parse(Par1), 5).ToString();
                                     }
                                     if (Operator == "*")
                                     {
-                                        GO.LocalVariables[Index][1] = Math.Round((double)(float.Parse(GO.LocalVariables[Index][1]) * float.Parse(Par1)), 5).ToString();
+                                        GO.LocalVariables[Index][1] = Math.Round(float.Parse(GO.LocalVariables[Index][1]) * float.Parse(Par1), 5).ToString();
                                     }
                                     if (Operator == "/")
                                     {
-                                        GO.LocalVariables[Index][1] = Math.Round((double)(float.Parse(GO.LocalVariables[Index][1]) / float.Parse(Par1)), 5).ToString();
+                                        GO.LocalVariables[Index][1] = Math.Round(float.Parse(GO.LocalVariables[Index][1]) / float.Parse(Par1), 5).ToString();
                                     }
                                 }
                             }
@@ -3468,10 +3465,9 @@ namespace AldeMex
                             }
                         }
 
-                        Random Rand = rnd;
                         // Next(1, 100) gives 1 to 99, so "Chance <= 50" picks Min in 50 of 99
                         // cases.
-                        int Chance = Rand.Next(1, 100);
+                        int Chance = rnd.Next(1, 100);
 
                         if (Operator == "=")
                         {
@@ -3480,7 +3476,7 @@ namespace AldeMex
                             // variable is repeated Min or Max times.
                             if (Functions.isNumeric(Min))
                             {
-                                GO.LocalVariables[Index][1] = Rand.Next(int.Parse(Min), int.Parse(Max) + 1).ToString();
+                                GO.LocalVariables[Index][1] = rnd.Next(int.Parse(Min), int.Parse(Max) + 1).ToString();
                             }
                             else if (Chance <= 50)
                             {
@@ -3496,7 +3492,7 @@ namespace AldeMex
                         {
                             if (Functions.isNumeric(Min))
                             {
-                                GO.LocalVariables[Index][1] = (int.Parse(GO.LocalVariables[Index][1]) + Rand.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
+                                GO.LocalVariables[Index][1] = (int.Parse(GO.LocalVariables[Index][1]) + rnd.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
                             }
                             else if (Chance <= 50)
                             {
@@ -3510,14 +3506,14 @@ namespace AldeMex
 
                         if (Operator == "-")
                         {
-                            GO.LocalVariables[Index][1] = (int.Parse(GO.LocalVariables[Index][1]) - Rand.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
+                            GO.LocalVariables[Index][1] = (int.Parse(GO.LocalVariables[Index][1]) - rnd.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
                         }
 
                         if (Operator == "*")
                         {
                             if (Functions.isNumeric(Min))
                             {
-                                GO.LocalVariables[Index][1] = (int.Parse(GO.LocalVariables[Index][1]) * Rand.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
+                                GO.LocalVariables[Index][1] = (int.Parse(GO.LocalVariables[Index][1]) * rnd.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
                             }
                             else if (Chance <= 50)
                             {
@@ -3531,7 +3527,7 @@ namespace AldeMex
 
                         if (Operator == "/")
                         {
-                            GO.LocalVariables[Index][1] = (int.Parse(GO.LocalVariables[Index][1]) / Rand.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
+                            GO.LocalVariables[Index][1] = (int.Parse(GO.LocalVariables[Index][1]) / rnd.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
                         }
                     }
                 }
@@ -3588,14 +3584,13 @@ namespace AldeMex
                             }
                         }
 
-                        Random Rand = rnd;
-                        int Chance = Rand.Next(1, 100);
+                        int Chance = rnd.Next(1, 100);
 
                         if (Operator == "=")
                         {
                             if (Functions.isNumeric(Min))
                             {
-                                Debug_Data.GlobalVariables[Index][1] = Rand.Next(int.Parse(Min), int.Parse(Max) + 1).ToString();
+                                Debug_Data.GlobalVariables[Index][1] = rnd.Next(int.Parse(Min), int.Parse(Max) + 1).ToString();
                             }
                             else if (Chance <= 50)
                             {
@@ -3611,7 +3606,7 @@ namespace AldeMex
                         {
                             if (Functions.isNumeric(Min))
                             {
-                                Debug_Data.GlobalVariables[Index][1] = (int.Parse(Debug_Data.GlobalVariables[Index][1]) + Rand.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
+                                Debug_Data.GlobalVariables[Index][1] = (int.Parse(Debug_Data.GlobalVariables[Index][1]) + rnd.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
                             }
                             else if (Chance <= 50)
                             {
@@ -3625,14 +3620,14 @@ namespace AldeMex
 
                         if (Operator == "-")
                         {
-                            Debug_Data.GlobalVariables[Index][1] = (int.Parse(Debug_Data.GlobalVariables[Index][1]) - Rand.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
+                            Debug_Data.GlobalVariables[Index][1] = (int.Parse(Debug_Data.GlobalVariables[Index][1]) - rnd.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
                         }
 
                         if (Operator == "*")
                         {
                             if (Functions.isNumeric(Min))
                             {
-                                Debug_Data.GlobalVariables[Index][1] = (int.Parse(Debug_Data.GlobalVariables[Index][1]) * Rand.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
+                                Debug_Data.GlobalVariables[Index][1] = (int.Parse(Debug_Data.GlobalVariables[Index][1]) * rnd.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
                             }
                             else if (Chance <= 50)
                             {
@@ -3646,7 +3641,7 @@ namespace AldeMex
 
                         if (Operator == "/")
                         {
-                            Debug_Data.GlobalVariables[Index][1] = (int.Parse(Debug_Data.GlobalVariables[Index][1]) / Rand.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
+                            Debug_Data.GlobalVariables[Index][1] = (int.Parse(Debug_Data.GlobalVariables[Index][1]) / rnd.Next(int.Parse(Min), int.Parse(Max) + 1)).ToString();
                         }
                     }
                 }

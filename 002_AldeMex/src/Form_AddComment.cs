@@ -33,9 +33,9 @@ namespace AldeMex
         /// </summary>
         private void AddCom_TB_Submit_Click(object sender, EventArgs e)
         {
-            string[] EventToAdd = { "999", AddCom_TB_Comment.Text, "", "", "", "", "False" };
+            string[] CommentAction = { "999", AddCom_TB_Comment.Text, "", "", "", "", "False" };
 
-            if (AddComment(PassedInGO, SelectedEventID, EventToAdd, SelectedActionIndex))
+            if (AddComment(PassedInGO, SelectedEventID, CommentAction, SelectedActionIndex))
             {
                 DialogResult = DialogResult.OK;
                 Close();

@@ -67,9 +67,9 @@ namespace AldeMex
         /// </summary>
         private bool CheckArrayForText(ArrayList List, string Text)
         {
-            foreach (string[] i in List)
+            foreach (string[] Variable in List)
             {
-                if (i[0] == Text)
+                if (Variable[0] == Text)
                 {
                     return true;
                 }

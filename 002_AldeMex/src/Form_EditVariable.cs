@@ -31,8 +31,8 @@ namespace AldeMex
 				// If several globals share the item's name, the last one wins; Submit writes back
 				// to this same index.
 				for (int i = 0; i < Data.GlobalVariables.Count; i++) {
-					string[] var = (string[])Data.GlobalVariables[i];
-					if (var[0] == Item.SubItems[0].Text) { VariableIndex = i; }
+					string[] GlobalVar = (string[])Data.GlobalVariables[i];
+					if (GlobalVar[0] == Item.SubItems[0].Text) { VariableIndex = i; }
 				}
 				string[] variable = (string[])Data.GlobalVariables[VariableIndex];
 

@@ -27,24 +27,24 @@ namespace AldeMex
             {
                 // The indexes are saved before the refresh so the same positions can be selected
                 // again afterwards.
-                int t = GVE_DD_CategorySelect.SelectedIndex;
-                int z = GVE_DD_SetCategory.SelectedIndex;
+                int CategorySelectIndex = GVE_DD_CategorySelect.SelectedIndex;
+                int SetCategoryIndex = GVE_DD_SetCategory.SelectedIndex;
                 Data.UpdateGlobalVariableList(GVE_ListView_Variables, GVE_DD_CategorySelect, GVE_DD_SetCategory, GVE_DD_CategorySelect.Text, false);
                 
                 // Deleting a category can leave the saved index past the end of the list, which
                 // throws; the fallback then picks the item before it. For example, with four items
-                // and t = 3, three items remain, index 3 throws and index 2 is selected.
+                // and a saved index of 3, three items remain, index 3 throws and index 2 is selected.
                 try
                 {
-                    GVE_DD_CategorySelect.SelectedIndex = t;
+                    GVE_DD_CategorySelect.SelectedIndex = CategorySelectIndex;
                 }
-                catch (Exception ee){ GVE_DD_CategorySelect.SelectedIndex = (t-1); }
+                catch (Exception){ GVE_DD_CategorySelect.SelectedIndex = (CategorySelectIndex-1); }
 
                 try
                 {
-                    GVE_DD_SetCategory.SelectedIndex = z;
+                    GVE_DD_SetCategory.SelectedIndex = SetCategoryIndex;
                 }
-                catch (Exception ee) { GVE_DD_SetCategory.SelectedIndex = (z - 1); }
+                catch (Exception) { GVE_DD_SetCategory.SelectedIndex = (SetCategoryIndex - 1); }
 
             }
         }
@@ -55,11 +55,11 @@ namespace AldeMex
             DialogResult result = dlg.ShowDialog();
             if (result == DialogResult.OK)
             {
-                int t = GVE_DD_CategorySelect.SelectedIndex;
-                int z = GVE_DD_SetCategory.SelectedIndex;
+                int CategorySelectIndex = GVE_DD_CategorySelect.SelectedIndex;
+                int SetCategoryIndex = GVE_DD_SetCategory.SelectedIndex;
                 Data.UpdateGlobalVariableList(GVE_ListView_Variables, GVE_DD_CategorySelect, GVE_DD_SetCategory, GVE_DD_CategorySelect.Text, false);
-                GVE_DD_CategorySelect.SelectedIndex = t;
-                GVE_DD_SetCategory.SelectedIndex = z;
+                GVE_DD_CategorySelect.SelectedIndex = CategorySelectIndex;
+                GVE_DD_SetCategory.SelectedIndex = SetCategoryIndex;
             }
         }
 
@@ -68,8 +68,7 @@ namespace AldeMex
             // MultiSelect is off, so only the first selected item matters.
             if (GVE_ListView_Variables.SelectedItems.Count > 0)
             {
-                string name = GVE_ListView_Variables.SelectedItems[0].Text;
-                Functions.RemoveVarFromList(Data.GlobalVariables, name);
+                Functions.RemoveVarFromList(Data.GlobalVariables, GVE_ListView_Variables.SelectedItems[0].Text);
                 Data.UpdateGlobalVariableList(GVE_ListView_Variables, GVE_DD_CategorySelect, GVE_DD_SetCategory, GVE_DD_CategorySelect.Text, false);
             }
         }
@@ -82,11 +81,11 @@ namespace AldeMex
             {
                 // The refresh rebuilds both category boxes, so their selections are put back, as
                 // a new category does.
-                int t = GVE_DD_CategorySelect.SelectedIndex;
-                int z = GVE_DD_SetCategory.SelectedIndex;
+                int CategorySelectIndex = GVE_DD_CategorySelect.SelectedIndex;
+                int SetCategoryIndex = GVE_DD_SetCategory.SelectedIndex;
                 Data.UpdateGlobalVariableList(GVE_ListView_Variables, GVE_DD_CategorySelect, GVE_DD_SetCategory, GVE_DD_CategorySelect.Text, false);
-                GVE_DD_CategorySelect.SelectedIndex = t;
-                GVE_DD_SetCategory.SelectedIndex = z;
+                GVE_DD_CategorySelect.SelectedIndex = CategorySelectIndex;
+                GVE_DD_SetCategory.SelectedIndex = SetCategoryIndex;
             }
         }
 

@@ -173,7 +173,7 @@ namespace AldeMex
         private void Main_Menu_NewFolder_Click(object sender, EventArgs e)
         {
             Form_NewFolder NF = new Form_NewFolder();
-            NF.GOTCopy = Main_Tree.Nodes;
+            NF.GOTreeNodes = Main_Tree.Nodes;
             if (NF.ShowDialog() == DialogResult.OK)
             {
                 TreeNode Folder = new TreeNode(NF.ReturnValue);

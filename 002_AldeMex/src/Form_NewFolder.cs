@@ -9,7 +9,7 @@ namespace AldeMex
         /// Set only by a valid Submit; stays null on Cancel or Escape.
         /// </summary>
         public string ReturnValue { get; set; }
-        public TreeNodeCollection GOTCopy;
+        public TreeNodeCollection GOTreeNodes;
 
         public Form_NewFolder()
         {
@@ -19,7 +19,7 @@ namespace AldeMex
         private void NewFolder_Btn_Submit_Click(System.Object sender, System.EventArgs e)
         {
             // An empty or duplicate name keeps the dialog open for another try.
-            if(NewFolder_TF_Name.Text != "" && !Functions.CheckTreeDuplicate(GOTCopy, NewFolder_TF_Name.Text, null)) 
+            if(NewFolder_TF_Name.Text != "" && !Functions.CheckTreeDuplicate(GOTreeNodes, NewFolder_TF_Name.Text, null)) 
             {
                 ReturnValue = NewFolder_TF_Name.Text;
                 DialogResult = System.Windows.Forms.DialogResult.OK;

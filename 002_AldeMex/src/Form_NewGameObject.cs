@@ -129,12 +129,11 @@ namespace AldeMex
             {
                 if (NGO_List_Actions.Items.Count > 0 && NGO_List_Actions.SelectedIndex != -1)
                 {
-                    int theActionIndex = NGO_List_Actions.SelectedIndex;
+                    int ActionIndex = NGO_List_Actions.SelectedIndex;
                     // The edit dialog gets the action index and event id through Data, so these
                     // must be set before ShowDialog.
-                    Data.EditActionIndex = theActionIndex;
-                    int theSelectedEvent = NGO_DD_Event.SelectedIndex;
-                    Data.EditEventID = theSelectedEvent;
+                    Data.EditActionIndex = ActionIndex;
+                    Data.EditEventID = NGO_DD_Event.SelectedIndex;
                     Form_EditAction FEAction = new Form_EditAction();
 
                     if (Data.NewGO != null)
@@ -145,7 +144,7 @@ namespace AldeMex
 
                         if (NGO_List_Actions.SelectedIndex != -1)
                         {
-                            Functions.SetupEditAction(NGO_List_Actions, NGO_DD_Event, Data.NewGO, theActionIndex, FEAction);
+                            Functions.SetupEditAction(NGO_List_Actions, NGO_DD_Event, Data.NewGO, ActionIndex, FEAction);
                         }
                     }
 
@@ -177,9 +176,7 @@ namespace AldeMex
         {
             // The list is MultiExtended, so every selected action is passed to CopyActions, not
             // only the first.
-            ListBox.SelectedIndexCollection SelectedIndexes = NGO_List_Actions.SelectedIndices;
-
-            Functions.CopyActions(Data.NewGO, SelectedIndexes, NGO_DD_Event.SelectedIndex);
+            Functions.CopyActions(Data.NewGO, NGO_List_Actions.SelectedIndices, NGO_DD_Event.SelectedIndex);
         }
 
         private void NGO_MenuItem_PasteAction_Click(object sender, EventArgs e)
@@ -221,9 +218,7 @@ namespace AldeMex
             // requires Control alone.
             if (e.KeyCode == Keys.C && e.Control)
             {
-                ListBox.SelectedIndexCollection SelectedIndexes = NGO_List_Actions.SelectedIndices;
-
-                Functions.CopyActions(Data.NewGO, SelectedIndexes, NGO_DD_Event.SelectedIndex);
+                Functions.CopyActions(Data.NewGO, NGO_List_Actions.SelectedIndices, NGO_DD_Event.SelectedIndex);
             }
 
             if (e.KeyCode == Keys.V && e.Control)
