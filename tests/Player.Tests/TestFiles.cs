@@ -48,7 +48,7 @@ namespace Player.Tests
             Data.GlobalVariables.Add(new string[] { "score", "10", "Scores" });
             Data.ProjectPath = Path.Combine(Dir, "Game.xml");
             string Previous = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "Player.Tests"), "002_AldeMex");
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "Player.Tests"), "AldeMex");
             try
             {
                 Data.BuildProject(Dir, Tree, new ListBox(), false);
