@@ -11,12 +11,12 @@ if [ -n "$need" ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
 fi
-if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
-  trap "kill $! 2>/dev/null || true" EXIT
-  export DISPLAY=:99
-  sleep 1
-fi
+# A virtual display of its own: Xvfb takes a free number and writes it once it is ready.
+display_file=$(mktemp)
+Xvfb -displayfd 3 -screen 0 1280x1024x24 3>"$display_file" >/dev/null 2>&1 &
+trap "kill $! 2>/dev/null || true; rm -f $display_file" EXIT
+for _ in $(seq 300); do [ -s "$display_file" ] && break; sleep 0.1; done
+export DISPLAY=":$(cat "$display_file")"
 export MONO_IOMAP=all
 # OpenAL Soft plays into a file here: there is no sound card.
 export ALSOFT_CONF="${ALSOFT_CONF:-$PWD/tests/alsoft.conf}"
